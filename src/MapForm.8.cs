@@ -7,14 +7,6 @@ using TatukGIS.NDK;
 
 public sealed partial class MapForm : Form
 {
-    [DllImport("kernel32.dll")]
-    static extern int GetPrivateProfileString(string section, string key, string defaultValue, StringBuilder retVal, int size, string filePath);
-    [DllImport("kernel32.dll")]
-    private static extern bool WritePrivateProfileString(string lpApplicationName, string lpKeyName, string lpString, string lpFileName);
-    [DllImport("user32.dll")]
-    public static extern int SendMessage(IntPtr hWnd, int msg, int wParam, int lParam);
-    [DllImport("user32.dll")]
-    public static extern bool ReleaseCapture();
 
     /// <summary>
     /// Builds arc shapes from point rows. Rows sharing an id form one arc, so the query must return

@@ -6,18 +6,6 @@ using System.Windows.Forms;
 
 public sealed partial class MapForm : Form
 {
-	[DllImport("kernel32.dll", EntryPoint = "GetPrivateProfileString")]
-	private static extern int GetPrivateProfileString(string section, string key, string defaultValue, StringBuilder result, int size, string fileName);
-
-	[DllImport("kernel32.dll", EntryPoint = "WritePrivateProfileString")]
-	private static extern bool WritePrivateProfileString(string section, string key, string value, string fileName);
-
-	[DllImport("user32.dll", EntryPoint = "SendMessage")]
-	public static extern int SendMessage(IntPtr handle, int message, int wParam, int lParam);
-
-	[DllImport("user32.dll", EntryPoint = "ReleaseCapture")]
-	public static extern bool ReleaseCapture();
-
 	private void ApplyZoomScale(double scale)
 	{
 		Size = new Size((int)Math.Round(600.0 * scale), (int)Math.Round(800.0 * scale));
