@@ -1,5 +1,3 @@
-using PerpetuumSoft.Instrumentation.Components;
-using PerpetuumSoft.Instrumentation.Drawing;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Runtime.CompilerServices;

@@ -51,6 +51,7 @@ public sealed partial class MapForm : Form
 		HoverWidth = (int)(BaseOffsetH * scale);
 		MaxItems = (int)(BaseOffsetI * scale);
 		MarkerWidth = (int)(BaseOffsetG * scale);
+		AlertWidth = (int)(AlertHeight * scale);
 		HeaderPanel.Location = new Point((int)Math.Round(85.0 / ratioX), (int)Math.Round(62.0 / ratioY));
 		Panel headerPanel = HeaderPanel;
 		size = ((Control)ChartWidget).Size;
@@ -333,6 +334,29 @@ public sealed partial class MapForm : Form
 		sx();
 	}
 
+	/// <summary>
+	/// Sizes the panel caption boxes to the scale, as ApplyZoomScale does for the other boxes of
+	/// each panel.
+	/// </summary>
+	private void sx()
+	{
+		double ratioX = 322f / HeaderPanel.Width;
+		double ratioY = 322f / HeaderPanel.Height;
+		PortBox.Size = new Size(Convert.ToInt16(298.0 / ratioX), Convert.ToInt16(16.0 / ratioY));
+		ratioX = 322f / SidePanel.Width;
+		ratioY = 322f / SidePanel.Height;
+		FirstCaptionBox.Size = new Size(Convert.ToInt16(298.0 / ratioX), Convert.ToInt16(16.0 / ratioY));
+		ratioX = 322f / FooterPanel.Width;
+		ratioY = 322f / FooterPanel.Height;
+		FourthCaptionBox.Size = new Size(Convert.ToInt16(298.0 / ratioX), Convert.ToInt16(16.0 / ratioY));
+		ratioX = 322f / FilterPanel.Width;
+		ratioY = 322f / FilterPanel.Height;
+		DatabaseBox.Size = new Size(Convert.ToInt16(298.0 / ratioX), Convert.ToInt16(16.0 / ratioY));
+		ratioX = 322f / HeaderPanel2.Width;
+		ratioY = 322f / HeaderPanel2.Height;
+		HeaderCaptionBox.Size = new Size(Convert.ToInt16(298.0 / ratioX), Convert.ToInt16(16.0 / ratioY));
+	}
+
 	private void OnMouseWheelZoom(object sender, MouseEventArgs e)
 	{
 		PerpetuumSoft.Instrumentation.Model.Element element = ChartWidget.GetElementAt(e.X, e.Y);
@@ -427,6 +451,15 @@ public sealed partial class MapForm : Form
 				HeadingSlider.Value = heading * -1.0;
 			}
 		}
+	}
+
+	/// <summary>
+	/// Hides the zoom text the map zoom keys show on TypeLabel once AnimationTimer has run out.
+	/// </summary>
+	private void OnAnimationTimerTick(object sender, EventArgs e)
+	{
+		TypeLabel.Visible = false;
+		AnimationTimer.Enabled = false;
 	}
 
 	private void SaveWindowState()
