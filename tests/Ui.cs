@@ -1,0 +1,88 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+
+/// <summary>
+/// One UI thread with a message loop for the whole test run, as the program has one; tests run
+/// their form work on it. Start sets the process's command line the way a user's launch would,
+/// then builds the launcher as Program.Main does.
+/// </summary>
+static class Ui
+{
+	[DllImport("__Internal")]
+	static extern int mono_runtime_set_main_args(int argc, string[] argv);
+
+	static readonly Control host = CreateHost();
+
+	static Control CreateHost()
+	{
+		Control control = null;
+		var ready = new ManualResetEvent(false);
+		var thread = new Thread(() =>
+		{
+			control = new Control();
+			control.CreateControl();
+			ready.Set();
+			Application.Run();
+		});
+		thread.IsBackground = true;
+		thread.SetApartmentState(ApartmentState.STA);
+		thread.Start();
+		ready.WaitOne();
+		return control;
+	}
+
+	public static T Run<T>(Func<T> work)
+	{
+		return (T)host.Invoke(work);
+	}
+
+	public static void Run(Action work)
+	{
+		host.Invoke(work);
+	}
+
+	public static MessageService Start(params string[] args)
+	{
+		var argv = new string[args.Length + 1];
+		argv[0] = typeof(MessageService).Assembly.Location;
+		args.CopyTo(argv, 1);
+		mono_runtime_set_main_args(argv.Length, argv);
+		return Run(() =>
+		{
+			var form = new MessageService();
+			form.Show();
+			return form;
+		});
+	}
+
+	/// <summary>Waits, letting the UI thread work, until the check (run on it) holds.</summary>
+	public static bool WaitFor(Func<bool> check, int milliseconds = 5000)
+	{
+		var watch = Stopwatch.StartNew();
+		while (watch.ElapsedMilliseconds < milliseconds)
+		{
+			if (Run(check)) return true;
+			Thread.Sleep(20);
+		}
+		return Run(check);
+	}
+
+	public static object Get(object owner, string name)
+	{
+		var type = owner as Type ?? owner.GetType();
+		var flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+		var field = type.GetField(name, flags);
+		return field != null ? field.GetValue(owner is Type ? null : owner) : type.GetProperty(name, flags).GetValue(owner is Type ? null : owner);
+	}
+
+	public static object Call(object owner, string name, params object[] args)
+	{
+		var type = owner as Type ?? owner.GetType();
+		var flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+		return type.GetMethod(name, flags).Invoke(owner is Type ? null : owner, args);
+	}
+}
