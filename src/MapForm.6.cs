@@ -448,6 +448,13 @@ public sealed partial class MapForm : Form {
         EnableZoom = value;
     }
 
+    /// <summary>
+    /// Redraws the viewer with the layers left once the map layers have been removed.
+    /// </summary>
+    private void RestoreBaseLayers() {
+        MapViewer.Update();
+    }
+
     private void LoadUserFile(string name) {
         string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + StringLookup.Get(-1427161179) + name +
                     StringLookup.Get(-1427177308);

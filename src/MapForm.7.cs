@@ -229,7 +229,7 @@ public sealed partial class MapForm : Form
 									RiverLayer = null;
 							}
 							CreateTwoFieldMarkerLayer();
-							LoadRiverShapes(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
+							LoadRiverPoints(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
 							RiverLayer.Active = ShowGrid2;
 							// The second line layer is built only when the text equals this exact
 							// string. When the footer is on and the string differs, an existing
@@ -242,7 +242,7 @@ public sealed partial class MapForm : Form
 											RoadLayer = null;
 									}
 									CreateSymbolLabelLayer();
-									LoadRoadShapes(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
+									LoadRoadPoints(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
 									RoadLayer.Active = ShowGrid2;
 							}
 					}
@@ -267,7 +267,7 @@ public sealed partial class MapForm : Form
 									RailLayer = null;
 							}
 							CreateStyledMarkerLayer();
-							LoadRailShapes(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
+							LoadRailPoints(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
 							RailLayer.Active = ShowAxes;
 							if (PlaceholderText == "Only_1st_RA")
 							{
@@ -282,10 +282,10 @@ public sealed partial class MapForm : Form
 											CountyLayer = null;
 									}
 									CreateSymbolTwoFieldLayer();
-									LoadCityShapes(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
+									LoadCityPoints(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
 									CityLayer.Active = ShowAxes;
 									CreateSymbolSecondLayer();
-									LoadCountyShapes(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
+									LoadCountyPoints(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
 									CountyLayer.Active = ShowAxes;
 							}
 					}
@@ -315,7 +315,7 @@ public sealed partial class MapForm : Form
 									ContourLayer = null;
 							}
 							CreateLabelOnlyLayer();
-							LoadContourShapes(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
+							LoadContourPoints(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
 							ContourLayer.Active = IsZoomed;
 					}
 					else
@@ -339,12 +339,12 @@ public sealed partial class MapForm : Form
 									ParkLayer = null;
 							}
 							AddLabeledLineLayer();
-							this.LoadMarkerShapes("Start", Math.Round(HomeLatitude), Math.Round(HomeLongitude));
+							this.LoadLineFeatures("Start", Math.Round(HomeLatitude), Math.Round(HomeLongitude));
 							CountryLayer.Active = IsRecording;
 							if (IsDragging == true)
 							{
 									CreateTopLabelLayer();
-									this.LoadMarkerLabels("Start", Math.Round(HomeLatitude), Math.Round(HomeLongitude));
+									this.LoadPointFeatures("Start", Math.Round(HomeLatitude), Math.Round(HomeLongitude));
 									ParkLayer.Active = IsRecording;
 							}
 
@@ -359,12 +359,12 @@ public sealed partial class MapForm : Form
 									ZoneLayer = null;
 							}
 							AddLabeledMarkerLayer();
-							this.LoadMarkerShapes("Stop", Math.Round(HomeLatitude), Math.Round(HomeLongitude));
+							this.LoadLineFeatures("Stop", Math.Round(HomeLatitude), Math.Round(HomeLongitude));
 							LakeLayer.Active = IsPaused;
 							if (IsDragging == true)
 							{
 									CreateTopLabelAltLayer();
-									this.LoadMarkerLabels("Stop", Math.Round(HomeLatitude), Math.Round(HomeLongitude));
+									this.LoadPointFeatures("Stop", Math.Round(HomeLatitude), Math.Round(HomeLongitude));
 									ZoneLayer.Active = IsPaused;
 							}
 					}
@@ -451,7 +451,7 @@ public sealed partial class MapForm : Form
 							}
 					}
 					// These four layers are always deleted together and recreated together,
-					// because LoadTrackShapes fills them as one set. Their Active state all
+					// because UpdateTrafficMarkers fills them as one set. Their Active state all
 					// follows IsAnimating.
 					if (ShowCompass == true)
 					{
@@ -479,7 +479,7 @@ public sealed partial class MapForm : Form
 							CreateMarkerFontLayer();
 							CreateStyleZeroLayer();
 							CreateStyleOneLayer();
-							LoadTrackShapes(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
+							UpdateTrafficMarkers(Math.Round(HomeLatitude), Math.Round(HomeLongitude));
 							TrackLayer.Active = IsAnimating;
 							PointLayer.Active = IsAnimating;
 							PolygonLayer.Active = IsAnimating;
@@ -528,6 +528,14 @@ public sealed partial class MapForm : Form
 					rebuilt = true;
 			}
 			return rebuilt;
+	}
+
+	/// <summary>
+	/// Redraws the viewer once, after RebuildLayers has replaced its layers.
+	/// </summary>
+	private void FinalizeLayers()
+	{
+			MapViewer.Update();
 	}
 
 	/// <summary>
@@ -590,6 +598,25 @@ public sealed partial class MapForm : Form
 			// 0.2, and IsOutsideViewport compares horizontal drift against it.
 			TrackStartY = (CursorLongitude - CursorLatitude) * 0.1;
 			TrackStartX = (LastLongitude - LastLatitude) * 0.1;
+	}
+
+	/// <summary>
+	/// Zooms about the current centre: the view reaches scale degrees of longitude, in map units,
+	/// from the centre to each edge, the same distance up and down.
+	/// </summary>
+	private void SetMapScale(double scale)
+	{
+			TGIS_Point center = MapViewer.Center;
+			double half = ToMapPoint(scale, 0).X;
+			MapViewer.VisibleExtent = new TGIS_Extent(center.X - half, center.Y - half, center.X + half, center.Y + half);
+	}
+
+	/// <summary>
+	/// Shows the map at the zoom step just set (1 to 10) by redrawing the viewer.
+	/// </summary>
+	private void ShowZoomStep(int step)
+	{
+			MapViewer.Update();
 	}
 
 	/// <summary>
@@ -671,7 +698,7 @@ public sealed partial class MapForm : Form
 			if (mydif > 5 || rotateonly)
 			{
 					//rotate to 0 and then apply change
-					this.RotateMapAround(0, EndLatitude, EndLongitude);
+					this.RotateMapAround(0, StartLatitude, StartLongitude);
 
 					if (this.IsOutsideViewport(lon, lat) == true)
 					{
@@ -684,7 +711,7 @@ public sealed partial class MapForm : Form
 
 					// The map is rotated by the negative heading in radians, so the heading points
 					// up on screen. ZoomLevel2 stores the heading that is now applied.
-					this.RotateMapAround(brng * -1 * (Math.PI / 180), EndLatitude, EndLongitude);
+					this.RotateMapAround(brng * -1 * (Math.PI / 180), StartLatitude, StartLongitude);
 
 					ZoomLevel2 = brng;
 			}
@@ -707,7 +734,7 @@ public sealed partial class MapForm : Form
 							bearing = bearingdif;
 					}
 
-					this.RotateMapAround(0, EndLatitude, EndLongitude);
+					this.RotateMapAround(0, StartLatitude, StartLongitude);
 					if (this.IsOutsideViewport(lon, lat) == true)
 					{
 							this.RotateAndRedraw(lon, lat, bearing, true, false);
@@ -719,7 +746,7 @@ public sealed partial class MapForm : Form
 
 					// The map rotation stays at the last full-reset heading. Only the marker
 					// carries the small difference until the next change of more than 5 degrees.
-					this.RotateMapAround(ZoomLevel2 * -1 * (Math.PI / 180), EndLatitude, EndLongitude);
+					this.RotateMapAround(ZoomLevel2 * -1 * (Math.PI / 180), StartLatitude, StartLongitude);
 			}
 
 			MapViewer.Unlock();
@@ -771,6 +798,35 @@ public sealed partial class MapForm : Form
 			}
 	}
 
+	/// <summary>
+	/// Converts a WGS 84 position to the viewer's map units (EPSG 3785). x comes first, so
+	/// longitude is passed before latitude.
+	/// </summary>
+	private TGIS_Point ToMapPoint(double lon, double lat)
+	{
+			return MapViewer.CS.FromCS(GeographicCoordinateSystem, new TGIS_Point(lon, lat));
+	}
+
+	/// <summary>
+	/// Pans the map so the position is in the middle of the view. The arguments come swapped, as
+	/// RotateAndRedraw passes them, so they go to ToMapPoint as (lat, lon), the same as in
+	/// RotateMarker.
+	/// </summary>
+	private void CenterMapOn(double lon, double lat)
+	{
+			MapViewer.Center = ToMapPoint(lat, lon);
+	}
+
+	/// <summary>
+	/// Sets the map rotation to angle (radians) about the point (x, y) in map units, the marker
+	/// position RotateMarker keeps in StartLongitude and StartLatitude.
+	/// </summary>
+	private void RotateMapAround(double angle, double y, double x)
+	{
+			MapViewer.RotationPoint = new TGIS_Point(x, y);
+			MapViewer.RotationAngle = angle;
+	}
+
 	private void OnRefreshTick(object sender, System.EventArgs e)
 	{
 			UpdateOverlays();
@@ -796,7 +852,7 @@ public sealed partial class MapForm : Form
 									{
 											if (IsAnimating == true)
 											{
-													LoadTrackShapes(HomeLatitude, HomeLongitude);
+													UpdateTrafficMarkers(HomeLatitude, HomeLongitude);
 											}
 											else
 											{

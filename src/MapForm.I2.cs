@@ -408,8 +408,8 @@ public sealed partial class MapForm : System.Windows.Forms.Form
         // A part is opened before any point is added, so both points belong to one two point
         // segment.
         shape.AddPart();
-        shape.AddPoint(this.adr(startLongitude, startLatitude));
-        shape.AddPoint(this.adr(endLongitude, endLatitude));
+        shape.AddPoint(this.ToMapPoint(startLongitude, startLatitude));
+        shape.AddPoint(this.ToMapPoint(endLongitude, endLatitude));
         shape.Unlock();
 
         // Restores the state that was changed above: auto refresh off again, the current heading
