@@ -3,17 +3,17 @@
 /// </summary>
 internal struct ChannelData
 {
-	public static double[] Values1 = new double[100];
+	public static double[] Latitude = new double[100];
 
-	public static double[] Values2 = new double[100];
+	public static double[] Longitude = new double[100];
 
-	public static double[] Values3 = new double[100];
+	public static double[] Altitude = new double[100];
 
-	public static double[] Values4 = new double[100];
+	public static double[] AltitudeDifference = new double[100];
 
-	public static double[] Values5 = new double[100];
+	public static double[] Bearing = new double[100];
 
-	public static double[] Values6 = new double[100];
+	public static double[] Distance = new double[100];
 
-	public static bool[] Flags = new bool[100];
+	public static bool[] Enabled = new bool[100];
 }

@@ -1005,6 +1005,7 @@ public sealed partial class MapForm : Form
 		base.TransparencyKey = Color.DarkSlateGray;
 		base.Deactivate += this.OnFormDeactivate;
 		base.Load += this.SetUpInstruments;
+		base.FormClosed += this.OnFormClosed;
 		base.KeyDown += this.OnZoomKeyDown;
 		base.MouseDown += this.HandleMouseDown;
 		base.MouseUp += this.OnRefreshTick;

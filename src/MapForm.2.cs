@@ -631,4 +631,35 @@ public sealed partial class MapForm : Form
 		}
 		ShowLegend = true;
 	}
+
+	/// <summary>
+	/// Opens the shared database connection the layer loaders read. If it cannot be opened, the
+	/// display runs on without the database layers, as AddLayerFromPath does for a map file.
+	/// </summary>
+	private void ConfigureMap()
+	{
+		try
+		{
+			OpenDatabase();
+		}
+		catch
+		{
+		}
+	}
+
+	/// <summary>
+	/// Applies the loaded colours: the map page ("widget2" keys) takes ForegroundColor and
+	/// BackgroundColor, and the strip shown on it, SecondaryWidget, takes the two overlay colours:
+	/// BaseColor as its background unless ANGSpdPanel made that transparent, and GoodLine.
+	/// </summary>
+	private void ApplyLoadedSettings()
+	{
+		((Control)MapViewer).ForeColor = ForegroundColor;
+		((Control)MapViewer).BackColor = BackgroundColor;
+		if (((Control)SecondaryWidget).BackColor != Color.Transparent)
+		{
+			((Control)SecondaryWidget).BackColor = BaseColor;
+		}
+		((Control)SecondaryWidget).ForeColor = GoodLine;
+	}
 }

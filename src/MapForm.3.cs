@@ -202,7 +202,7 @@ public sealed partial class MapForm : System.Windows.Forms.Form {
 
             TemperatureLabel2.Text = StringLookup.Get(-1427173150);
 
-            FillHeaderPanel();
+            ResetResultView();
 
             return;
         }
@@ -250,7 +250,7 @@ public sealed partial class MapForm : System.Windows.Forms.Form {
                 TemperatureLabel2.Text = StringLookup.Get(-1427173281);
             }
 
-            FillFooterPanel();
+            ReloadList();
 
             return;
         }
@@ -270,7 +270,7 @@ public sealed partial class MapForm : System.Windows.Forms.Form {
 
             TemperatureLabel2.Text = StringLookup.Get(-1427173281);
 
-            FillFilterPanel();
+            UpdateLastIndex();
 
             return;
         }
@@ -334,7 +334,7 @@ public sealed partial class MapForm : System.Windows.Forms.Form {
 
                 HeaderCaptionBox.Text = StringLookup.Get(-1427171370);
 
-                LoadConfigEntries(ConfigKeyBox.Text, StringLookup.Get(-1427172883));
+                FilterCategory(ConfigKeyBox.Text, StringLookup.Get(-1427172883));
 
                 return;
             }
@@ -369,7 +369,7 @@ public sealed partial class MapForm : System.Windows.Forms.Form {
                 FirstCaptionBox.Text = StringLookup.Get(-1427172929);
             }
 
-            FillSidePanel(StringLookup.Get(-1427164313));
+            ShowCategory(StringLookup.Get(-1427164313));
 
             return;
         }
@@ -433,7 +433,7 @@ public sealed partial class MapForm : System.Windows.Forms.Form {
 
         ConfigFileBox.Text = string.Empty;
 
-        LoadConfigEntries(ConfigKeyBox.Text, StringLookup.Get(-1427172883));
+        FilterCategory(ConfigKeyBox.Text, StringLookup.Get(-1427172883));
     }
 
     /// <summary>
@@ -451,6 +451,18 @@ public sealed partial class MapForm : System.Windows.Forms.Form {
         FilterPanel.Visible = false;
 
         HeaderPanel2.Visible = false;
+    }
+
+    /// <summary>
+    /// The map page is the map viewer itself. It is not brought to the front, so the detail and
+    /// info panels stay over it.
+    /// </summary>
+    private void ShowMapPage() {
+        MapViewer.Visible = true;
+    }
+
+    private void HideMapPage() {
+        MapViewer.Visible = false;
     }
 
     /// <summary>

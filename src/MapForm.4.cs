@@ -832,7 +832,7 @@ public sealed partial class MapForm: Form
             {
                 headerRow = 0;
                 lastHeaderRow = 0;
-                // boxMode mirrors which of the two small header boxes is visible. ShowCatalog
+                // boxMode mirrors which of the two small header boxes is visible. FilterCategory
                 // receives it with every refresh.
                 boxMode = StringLookup.bb(-1427172883);
                 if(HeaderSmallBoxB.Visible)
@@ -849,25 +849,25 @@ public sealed partial class MapForm: Form
                 if (button == StringLookup.bb(-1427172647) || key == StringLookup.bb(-1427166784))
                 {
                     ConfigKeyBox.Text = StringLookup.bb(-1427171418);
-                    ShowCatalog(ConfigKeyBox.Text,boxMode);
+                    FilterCategory(ConfigKeyBox.Text,boxMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172671) || key == StringLookup.bb(-1427166730))
                 {
                     ConfigKeyBox.Text = StringLookup.bb(-1427164391);
-                    ShowCatalog(ConfigKeyBox.Text, boxMode);
+                    FilterCategory(ConfigKeyBox.Text, boxMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172631) || key == StringLookup.bb(-1427166748))
                 {
                     ConfigKeyBox.Text = StringLookup.bb(-1427164397);
-                    ShowCatalog(ConfigKeyBox.Text, boxMode);
+                    FilterCategory(ConfigKeyBox.Text, boxMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172719) || key == StringLookup.bb(-1427166822))
                 {
                     ConfigKeyBox.Text = StringLookup.bb(-1427164313);
-                    ShowCatalog(ConfigKeyBox.Text, boxMode);
+                    FilterCategory(ConfigKeyBox.Text, boxMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172679) || key == StringLookup.bb(-1427166840))
@@ -902,7 +902,7 @@ public sealed partial class MapForm: Form
                     }
                     ConfigValueBox.Text = string.Empty;
                     ConfigFileBox.Text = string.Empty;
-                    ShowCatalog(ConfigKeyBox.Text, boxMode);
+                    FilterCategory(ConfigKeyBox.Text, boxMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172789) || key == StringLookup.bb(-1427166802))
@@ -910,7 +910,7 @@ public sealed partial class MapForm: Form
                     ConfigValueBox.Text = string.Empty;
                     ConfigFileBox.Text = string.Empty;
                     ImportPath = string.Empty;
-                    ShowCatalog(ConfigKeyBox.Text, boxMode);
+                    FilterCategory(ConfigKeyBox.Text, boxMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172497) || key == StringLookup.bb(-1427170055))
@@ -924,7 +924,7 @@ public sealed partial class MapForm: Form
                         ConfigValueBox.Text = headerText;
                         ConfigFileBox.Text = string.Empty;
                         ImportPath = string.Empty;
-                        ShowCatalog(ConfigKeyBox.Text, boxMode);
+                        FilterCategory(ConfigKeyBox.Text, boxMode);
                         return;
                     }
                 }
@@ -933,7 +933,7 @@ public sealed partial class MapForm: Form
                     ConfigValueBox.Text = ConfigValueBox.Text + ConfigFileBox.Text;
                     ConfigFileBox.Text = string.Empty;
                     ImportPath = string.Empty;
-                    ShowCatalog(ConfigKeyBox.Text, boxMode);
+                    FilterCategory(ConfigKeyBox.Text, boxMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172756) || key == StringLookup.bb(-1427166883))
@@ -956,7 +956,7 @@ public sealed partial class MapForm: Form
                             }                                
                             ConfigValueBox.Text = string.Empty;
                             ConfigFileBox.Text = string.Empty;
-                            ShowCatalog(ConfigKeyBox.Text,boxMode);
+                            FilterCategory(ConfigKeyBox.Text,boxMode);
                             return;
                         }
                     }
@@ -974,7 +974,7 @@ public sealed partial class MapForm: Form
                             }
                             ConfigValueBox.Text = string.Empty;
                             ConfigFileBox.Text = string.Empty;
-                            ShowCatalog(ConfigKeyBox.Text,boxMode);
+                            FilterCategory(ConfigKeyBox.Text,boxMode);
                         }
                         // In update mode the recalculations and the return to segments run even
                         // when the header list is empty.
@@ -1028,25 +1028,25 @@ public sealed partial class MapForm: Form
                 if (button == StringLookup.bb(-1427172647) || key == StringLookup.bb(-1427166784))
                 {
                     ConfigKeyBox.Text = StringLookup.bb(-1427171418);
-                    ShowCatalog(ConfigKeyBox.Text, catalogMode);
+                    FilterCategory(ConfigKeyBox.Text, catalogMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172671) || key == StringLookup.bb(-1427166730))
                 {
                     ConfigKeyBox.Text = StringLookup.bb(-1427164391);
-                    ShowCatalog(ConfigKeyBox.Text, catalogMode);
+                    FilterCategory(ConfigKeyBox.Text, catalogMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172631) || key == StringLookup.bb(-1427166748))
                 {
                     ConfigKeyBox.Text = StringLookup.bb(-1427164397);
-                    ShowCatalog(ConfigKeyBox.Text, catalogMode);
+                    FilterCategory(ConfigKeyBox.Text, catalogMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172719) || key == StringLookup.bb(-1427166822))
                 {
                     ConfigKeyBox.Text = StringLookup.bb(-1427164313);
-                    ShowCatalog(ConfigKeyBox.Text, catalogMode);
+                    FilterCategory(ConfigKeyBox.Text, catalogMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172679) || key == StringLookup.bb(-1427166840))
@@ -1094,7 +1094,7 @@ public sealed partial class MapForm: Form
                     }
                     ConfigValueBox.Text = string.Empty;
                     ConfigFileBox.Text = string.Empty;
-                    ShowCatalog(ConfigKeyBox.Text, catalogMode);
+                    FilterCategory(ConfigKeyBox.Text, catalogMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172789) || key == StringLookup.bb(-1427166802))
@@ -1102,7 +1102,7 @@ public sealed partial class MapForm: Form
                     ConfigValueBox.Text = string.Empty;
                     ConfigFileBox.Text = string.Empty;
                     ImportPath = string.Empty;
-                    ShowCatalog(ConfigKeyBox.Text, catalogMode);
+                    FilterCategory(ConfigKeyBox.Text, catalogMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172497) || key == StringLookup.bb(-1427170055))
@@ -1114,7 +1114,7 @@ public sealed partial class MapForm: Form
                         ConfigValueBox.Text = catalogText;
                         ConfigFileBox.Text = string.Empty;
                         ImportPath = string.Empty;
-                        ShowCatalog(ConfigKeyBox.Text, catalogMode);
+                        FilterCategory(ConfigKeyBox.Text, catalogMode);
                         return;
                     }
                 }
@@ -1123,7 +1123,7 @@ public sealed partial class MapForm: Form
                     ConfigValueBox.Text = ConfigValueBox.Text + ConfigFileBox.Text;
                     ConfigFileBox.Text = string.Empty;
                     ImportPath = string.Empty;
-                    ShowCatalog(ConfigKeyBox.Text, catalogMode);
+                    FilterCategory(ConfigKeyBox.Text, catalogMode);
                     return;
                 }
                 else if (button == StringLookup.bb(-1427172756) || key == StringLookup.bb(-1427166883))
@@ -1272,7 +1272,7 @@ public sealed partial class MapForm: Form
                         {
                             FirstCaptionBox.Text = StringLookup.bb(-1427172929);
                         }
-                        LoadCategoryView(StringLookup.bb(-1427164313));
+                        ShowCategory(StringLookup.bb(-1427164313));
                         return;
                     }
                 }
@@ -1288,7 +1288,7 @@ public sealed partial class MapForm: Form
                         {
                             FirstCaptionBox.Text = StringLookup.bb(-1427170177);
                         }
-                        LoadCategoryView(StringLookup.bb(-1427164397));
+                        ShowCategory(StringLookup.bb(-1427164397));
                         return;
                     }
                 }
@@ -1304,7 +1304,7 @@ public sealed partial class MapForm: Form
                         {
                             FirstCaptionBox.Text = StringLookup.bb(-1427170303);
                         }
-                        LoadCategoryView(StringLookup.bb(-1427164391));
+                        ShowCategory(StringLookup.bb(-1427164391));
                         return;
                     }
                 }
@@ -1320,7 +1320,7 @@ public sealed partial class MapForm: Form
                         {
                             FirstCaptionBox.Text = StringLookup.bb(-1427169846);
                         }
-                        LoadCategoryView(StringLookup.bb(-1427171418));
+                        ShowCategory(StringLookup.bb(-1427171418));
                         return;
                     }
                 }
@@ -1331,9 +1331,9 @@ public sealed partial class MapForm: Form
                     if (SpeedLabel.Text != string.Empty)
                     {
                         speedValue = double.Parse(EventGrid.Rows[gridRow].Cells[2].FormattedValue.ToString());
-                        MessageService.aao(StringLookup.bb(-1427169810) + FormatTrimmed(speedValue));
+                        MessageService.SendMulticast(StringLookup.bb(-1427169810) + FormatTrimmed(speedValue));
                         speedHex = DecodeShortHex(speedValue.ToString());
-                        MessageService.aao(StringLookup.bb(-1427169891) + speedHex.ToString());
+                        MessageService.SendMulticast(StringLookup.bb(-1427169891) + speedHex.ToString());
                         return;
                     }
                 }
@@ -1342,9 +1342,9 @@ public sealed partial class MapForm: Form
                     if (AltitudeLabel.Text != string.Empty)
                     {
                         altitudeValue = double.Parse(EventGrid.Rows[gridRow].Cells[2].FormattedValue.ToString());
-                        MessageService.aao(StringLookup.bb(-1427169907) + FormatTrimmed(altitudeValue));
+                        MessageService.SendMulticast(StringLookup.bb(-1427169907) + FormatTrimmed(altitudeValue));
                         altitudeHex = DecodeShortHex(altitudeValue.ToString());
-                        MessageService.aao(StringLookup.bb(-1427169860) + altitudeHex.ToString());
+                        MessageService.SendMulticast(StringLookup.bb(-1427169860) + altitudeHex.ToString());
                         return;
                     }
                 }
@@ -1355,11 +1355,11 @@ public sealed partial class MapForm: Form
                         // The same column-2 value is shown with leading zeros and then in two
                         // converted forms (8 and 4), one message each.
                         latitudeValue = double.Parse(EventGrid.Rows[gridRow].Cells[2].FormattedValue.ToString());
-                        MessageService.aao(StringLookup.bb(-1427169876) + FormatWithLeadingZeros(latitudeValue));
+                        MessageService.SendMulticast(StringLookup.bb(-1427169876) + FormatWithLeadingZeros(latitudeValue));
                         latitudeHex8 = ExtractHex8(latitudeValue.ToString());
-                        MessageService.aao(StringLookup.bb(-1427169881) + latitudeHex8.ToString());
+                        MessageService.SendMulticast(StringLookup.bb(-1427169881) + latitudeHex8.ToString());
                         latitudeHex4 = ExtractHex4(latitudeValue.ToString());
-                        MessageService.aao(StringLookup.bb(-1427169957) + latitudeHex4.ToString());
+                        MessageService.SendMulticast(StringLookup.bb(-1427169957) + latitudeHex4.ToString());
                     }
                 }
             }                

@@ -127,7 +127,7 @@ public sealed partial class MapForm : Form
                 sqlitecmd00.ExecuteNonQuery();
             }
         }
-        ReloadEntries();
+        ReloadList();
     }
 
     /// <summary>
@@ -155,7 +155,7 @@ public sealed partial class MapForm : Form
         RebuildCumulativeTimes(strName);
         RecalculateSplits(strName);
         SumDecimalValues(strName);
-        RefreshTotals();
+        UpdateLastIndex();
     }
 
     #endregion
@@ -184,9 +184,9 @@ public sealed partial class MapForm : Form
                 sqlitecmd00.ExecuteNonQuery();
             }
         }
-        // RenumberRows must run before ReloadEntries so the display shows the compacted numbering.
+        // RenumberRows must run before ReloadList so the display shows the compacted numbering.
         RenumberRows();
-        ReloadEntries();
+        ReloadList();
     }
 
     #endregion
@@ -627,7 +627,7 @@ public sealed partial class MapForm : Form
 
     private void ShowMessage(decimal decValue)
     {
-        MessageService.Show(StringLookup.Get(-1427175819) + decValue.ToString());
+        MessageService.SendMulticast(StringLookup.Get(-1427175819) + decValue.ToString());
     }
 
     /// <summary>

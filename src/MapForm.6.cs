@@ -139,6 +139,18 @@ public sealed partial class MapForm : Form {
         }
     }
 
+    /// <summary>
+    /// Brings the map page back, with the secondary widget shown or hidden as the current flags
+    /// say.
+    /// </summary>
+    private void OpenPanel() {
+        SetViewState(StringLookup.Get(-1427165176));
+    }
+
+    private void ClosePanel() {
+        HideMapPage();
+    }
+
     public double Threshold() {
         return HeadingBase;
     }

@@ -495,22 +495,22 @@ public sealed partial class MapForm : Form
                 {
                     // This is false only when a slot is inactive and ShowTooltips is true. Every
                     // other combination draws the marker.
-                    if (ChannelData.IsActive[i] && ShowTooltips || ChannelData.IsActive[i] && !ShowTooltips || !ChannelData.IsActive[i] && !ShowTooltips)
+                    if (ChannelData.Enabled[i] && ShowTooltips || ChannelData.Enabled[i] && !ShowTooltips || !ChannelData.Enabled[i] && !ShowTooltips)
                     {
                         // A slot is drawn only when it lies within the outer limits for both
                         // height and distance. The band is symmetric, so -MediumLimit to
                         // +MediumLimit passes.
-                        if (ChannelData.RelativeAltitude[i] <= DefaultSettings.BufferSize && ChannelData.Distance[i] <= DefaultSettings.MaxTimeout && ChannelData.RelativeAltitude[i] <= DefaultSettings.MediumLimit && ChannelData.RelativeAltitude[i] >= DefaultSettings.MediumLimit * -1 && ChannelData.Distance[i] <= DefaultSettings.LargeLimit)
+                        if (ChannelData.AltitudeDifference[i] <= DefaultSettings.BufferSize && ChannelData.Distance[i] <= DefaultSettings.MaxTimeout && ChannelData.AltitudeDifference[i] <= DefaultSettings.MediumLimit && ChannelData.AltitudeDifference[i] >= DefaultSettings.MediumLimit * -1 && ChannelData.Distance[i] <= DefaultSettings.LargeLimit)
                         {
                             if (ColorScheme == StringLookup.Get(-1427165085))
                             {
                                 // Multiplying by 3.28084 turns metres into feet. The tiers below
-                                // still compare the unconverted RelativeAltitude.
-                                altitude = ChannelData.RelativeAltitude[i] * 3.28084;
+                                // still compare the unconverted AltitudeDifference.
+                                altitude = ChannelData.AltitudeDifference[i] * 3.28084;
                             }
                             else
                             {
-                                altitude = ChannelData.RelativeAltitude[i];
+                                altitude = ChannelData.AltitudeDifference[i];
                             }
                             // The label shows hundreds. For example, 450 m becomes 1476.4 ft, and
                             // 14.764 rounds to 15. Math.Round uses banker's rounding by default,
@@ -529,7 +529,7 @@ public sealed partial class MapForm : Form
                             // The tiers run from the tightest limits to the loosest, and the first
                             // match wins. Reordering them would put close traffic on a lower
                             // level.
-                            if (ChannelData.RelativeAltitude[i] <= DefaultSettings.StepSize && ChannelData.RelativeAltitude[i] >= DefaultSettings.StepSize * -1 && ChannelData.Distance[i] <= DefaultSettings.ShortLimit)
+                            if (ChannelData.AltitudeDifference[i] <= DefaultSettings.StepSize && ChannelData.AltitudeDifference[i] >= DefaultSettings.StepSize * -1 && ChannelData.Distance[i] <= DefaultSettings.ShortLimit)
                             {
                                 this.AddTrafficMarker(ChannelData.Latitude[i], ChannelData.Longitude[i], altitudeText, StringLookup.Get(-1427174281));
                                 // The level of a marker is recorded by clearing that level's flag.
@@ -537,12 +537,12 @@ public sealed partial class MapForm : Form
                                 // clearing.
                                 DefaultSettings.EnableFourth = false;
                             }
-                            else if (ChannelData.RelativeAltitude[i] <= DefaultSettings.MinimumRange && ChannelData.RelativeAltitude[i] >= DefaultSettings.MinimumRange * -1 && ChannelData.Distance[i] <= DefaultSettings.SmallLimit)
+                            else if (ChannelData.AltitudeDifference[i] <= DefaultSettings.MinimumRange && ChannelData.AltitudeDifference[i] >= DefaultSettings.MinimumRange * -1 && ChannelData.Distance[i] <= DefaultSettings.SmallLimit)
                             {
                                 this.AddTrafficMarker(ChannelData.Latitude[i], ChannelData.Longitude[i], altitudeText, StringLookup.Get(-1427174304));
                                 DefaultSettings.EnableThird = false;
                             }
-                            else if (ChannelData.RelativeAltitude[i] <= DefaultSettings.LeapYearDays && ChannelData.RelativeAltitude[i] >= DefaultSettings.LeapYearDays * -1 && ChannelData.Distance[i] <= DefaultSettings.ExtendedLimit)
+                            else if (ChannelData.AltitudeDifference[i] <= DefaultSettings.LeapYearDays && ChannelData.AltitudeDifference[i] >= DefaultSettings.LeapYearDays * -1 && ChannelData.Distance[i] <= DefaultSettings.ExtendedLimit)
                             {
                                 this.AddTrafficMarker(ChannelData.Latitude[i], ChannelData.Longitude[i], altitudeText, StringLookup.Get(-1427174383));
                                 DefaultSettings.EnableSecond = false;
@@ -710,7 +710,7 @@ public sealed partial class MapForm : Form
             this.LayerGrid.Columns[1].Width = Convert.ToInt32(this.LayerGrid.Size.Width * 0.75);
         }
         // An empty id means no nearest record was found, and the selection is left as it is.
-        string nearestId = FindNearestId(HomeLatitude, HomeLongitude);
+        string nearestId = FindNearestEntry(HomeLatitude, HomeLongitude);
         if (nearestId != string.Empty)
         {
             this.SelectById(nearestId);
@@ -719,6 +719,86 @@ public sealed partial class MapForm : Form
         ConfigSectionBox.Text = string.Empty;
         AltitudeBox.Visible = true;
         LongitudeBox.Visible = false;
+    }
+    /// <summary>
+    /// Fills GridTable with the rows the query parts select and binds it to LayerGrid through
+    /// GridBindingSource, sorted on the sortColumn column. startRecord and maxRecords go to the
+    /// adapter (0 and 0 read every row), and position is the row made current. LayerGrid is bound
+    /// again, as ApplyZoomScale does, so that it takes up the table's columns.
+    /// </summary>
+    private void AddResultRow(string baseFilter, string busyFilter, string loadedFilter, string sortColumn, int startRecord, int maxRecords, int position)
+    {
+        using (SQLiteDataAdapter adapter = new(baseFilter + busyFilter + loadedFilter, DatabaseConnection))
+        {
+            adapter.Fill(startRecord, maxRecords, GridTable);
+        }
+        GridBindingSource.DataSource = GridTable;
+        this.LayerGrid.DataSource = null;
+        this.LayerGrid.DataSource = GridBindingSource;
+        this.LayerGrid.Sort(this.LayerGrid.Columns[sortColumn], System.ComponentModel.ListSortDirection.Ascending);
+        GridBindingSource.Position = position;
+    }
+    /// <summary>
+    /// Returns the first column of the GridTable row nearest the position, or an empty string when
+    /// the table has no rows. Columns 2 and 3 hold latitude and longitude, as DispatchCommand reads
+    /// them from LayerGrid.
+    /// </summary>
+    private string FindNearestEntry(double latitude, double longitude)
+    {
+        string nearestKey = string.Empty;
+        double nearestDistance = double.MaxValue;
+        foreach (System.Data.DataRow row in GridTable.Rows)
+        {
+            double distance = GeoMath.HaversineDistance(latitude, longitude, Convert.ToDouble(row[2].ToString()), Convert.ToDouble(row[3].ToString()));
+            if (distance < nearestDistance)
+            {
+                nearestDistance = distance;
+                nearestKey = row[0].ToString();
+            }
+        }
+        return nearestKey;
+    }
+    /// <summary>
+    /// Makes the row whose first column equals id the current row of LayerGrid. An id that is not
+    /// listed leaves the selection as it is.
+    /// </summary>
+    private void SelectById(string id)
+    {
+        for (int i = 0; i < GridBindingSource.Count; i++)
+        {
+            if (((System.Data.DataRowView)GridBindingSource[i])[0].ToString() == id)
+            {
+                GridBindingSource.Position = i;
+                return;
+            }
+        }
+    }
+    /// <summary>
+    /// Moves LayerGrid to the first row, in the current sort order, whose first column starts with
+    /// text. The list keeps all its rows, and text that starts no row leaves the selection as it
+    /// is. FilterBySecondColumn does the same on the second column.
+    /// </summary>
+    private void FilterByFirstColumn(string text)
+    {
+        for (int i = 0; i < GridBindingSource.Count; i++)
+        {
+            if (((System.Data.DataRowView)GridBindingSource[i])[0].ToString().StartsWith(text))
+            {
+                GridBindingSource.Position = i;
+                return;
+            }
+        }
+    }
+    private void FilterBySecondColumn(string text)
+    {
+        for (int i = 0; i < GridBindingSource.Count; i++)
+        {
+            if (((System.Data.DataRowView)GridBindingSource[i])[1].ToString().StartsWith(text))
+            {
+                GridBindingSource.Position = i;
+                return;
+            }
+        }
     }
     /// <summary>
     /// A category that matches none of the branches changes no labels and leaves SelectedIndex as
@@ -802,6 +882,92 @@ public sealed partial class MapForm : Form
             PreviousIndex = this.LoadRecords(StringLookup.Get(-1427171418), string.Empty, string.Empty, string.Empty, StringLookup.Get(-1427173934), this.ConfigValueBox.Text, filter);
         }
     }
+    /// <summary>
+    /// Lists up to limit records of the category on the side page and returns the row count. The
+    /// first category brings its own query parts; the others read the table the category names.
+    /// The two categories whose keys send a record's value (ShowCategory captions them) go to
+    /// EventGrid, which has the bearing column, and the others to SecondGrid. Distance and bearing
+    /// are taken from home, as RecalculateSplits takes them between two points.
+    /// </summary>
+    private int LoadRecords(string category, string baseFilter, string busyFilter, string loadedFilter, string orderColumn, int limit)
+    {
+        int count = 0;
+        double latitude;
+        double longitude;
+        decimal distance;
+        DataGridView grid = this.SecondGrid;
+        if (category == StringLookup.Get(-1427164397) || category == StringLookup.Get(-1427164391))
+        {
+            grid = this.EventGrid;
+        }
+        this.SecondGrid.Visible = grid == this.SecondGrid;
+        this.EventGrid.Visible = grid == this.EventGrid;
+        grid.Rows.Clear();
+        SQLiteCommand command = new((baseFilter != string.Empty ? baseFilter + busyFilter + loadedFilter : "select * from " + category) + " order by " + orderColumn + " limit @limit", DatabaseConnection);
+        try
+        {
+            command.Parameters.AddWithValue("@limit", limit);
+            using (SQLiteDataReader reader = command.ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    latitude = Convert.ToDouble(reader[StringLookup.Get(-1427176357)].ToString());
+                    longitude = Convert.ToDouble(reader[StringLookup.Get(-1427176374)].ToString());
+                    distance = Convert.ToDecimal(Math.Round(ConvertUnits(HomeLatitude, HomeLongitude, latitude, longitude, ColorScheme), 1));
+                    if (grid == this.EventGrid)
+                    {
+                        this.EventGrid.Rows.Add(new object[] { reader[StringLookup.Get(-1427172883)].ToString(), reader[StringLookup.Get(-1427170137)].ToString(), Math.Round(Convert.ToDecimal(GeoMath.InitialBearing(HomeLatitude, HomeLongitude, latitude, longitude))), distance, latitude, longitude });
+                    }
+                    else
+                    {
+                        this.SecondGrid.Rows.Add(new object[] { reader[StringLookup.Get(-1427172883)].ToString(), reader[StringLookup.Get(-1427170137)].ToString(), distance, latitude, longitude });
+                    }
+                    count++;
+                }
+                if (count > 0)
+                {
+                    grid.CurrentCell = grid.Rows[0].Cells[0];
+                }
+            }
+        }
+        finally
+        {
+            command.Dispose();
+        }
+        return count;
+    }
+    /// <summary>
+    /// Lists on HeaderGrid the category's records whose searchColumn (one of the two the small
+    /// header boxes stand for) starts with searchText, and returns the row count. The query is
+    /// chosen as in the six-argument form.
+    /// </summary>
+    private int LoadRecords(string category, string baseFilter, string busyFilter, string loadedFilter, string orderColumn, string searchText, string searchColumn)
+    {
+        int count = 0;
+        this.HeaderGrid.Rows.Clear();
+        SQLiteCommand command = new((baseFilter != string.Empty ? baseFilter + busyFilter + loadedFilter + " and " : "select * from " + category + " where ") + searchColumn + " like @search order by " + orderColumn, DatabaseConnection);
+        try
+        {
+            command.Parameters.AddWithValue("@search", searchText + "%");
+            using (SQLiteDataReader reader = command.ExecuteReader())
+            {
+                while (reader.Read())
+                {
+                    this.HeaderGrid.Rows.Add(new object[] { reader[StringLookup.Get(-1427172883)].ToString(), reader[StringLookup.Get(-1427170137)].ToString(), reader[StringLookup.Get(-1427176357)].ToString(), reader[StringLookup.Get(-1427176374)].ToString() });
+                    count++;
+                }
+                if (count > 0)
+                {
+                    this.HeaderGrid.CurrentCell = this.HeaderGrid.Rows[0].Cells[0];
+                }
+            }
+        }
+        finally
+        {
+            command.Dispose();
+        }
+        return count;
+    }
     private void ReloadList()
     {
         FirstVisibleIndex = FillList();
@@ -820,6 +986,50 @@ public sealed partial class MapForm : Form
         {
             LastVisibleIndex = FindItemIndex(FourthGrid.CurrentRow.Cells[0].Value.ToString());
         }
+    }
+    /// <summary>
+    /// Lists the named plan's rows on FilterGrid, cell by cell in the query's column order, and
+    /// returns the row count. It reads the plan database with the query SumDecimalValues uses, on
+    /// its own connection as FillList does. That query takes the name pasted in, quotes doubled.
+    /// </summary>
+    private int FindItemIndex(string name)
+    {
+        int count = 0;
+        SQLiteConnection connection = new(StringLookup.Get(-1427169969) + AppDataFolder + StringLookup.Get(-1427169926) + StringLookup.Get(-1427169947));
+        try
+        {
+            connection.Open();
+            this.FilterGrid.Rows.Clear();
+            this.FilterGrid.Visible = false;
+            SQLiteCommand command = new(StringLookup.Get(-1427170908) + StringLookup.Get(-1427171052) + (name ?? string.Empty).Replace("'", "''") + StringLookup.Get(-1427171014) + StringLookup.Get(-1427171022), connection);
+            try
+            {
+                using (SQLiteDataReader reader = command.ExecuteReader())
+                {
+                    while (reader.Read())
+                    {
+                        object[] values = new object[this.FilterGrid.ColumnCount];
+                        reader.GetValues(values);
+                        this.FilterGrid.Rows.Add(values);
+                        count++;
+                    }
+                    if (count > 0)
+                    {
+                        this.FilterGrid.CurrentCell = this.FilterGrid.Rows[0].Cells[0];
+                    }
+                }
+                this.FilterGrid.Visible = true;
+            }
+            finally
+            {
+                command.Dispose();
+            }
+        }
+        finally
+        {
+            connection.Dispose();
+        }
+        return count;
     }
     /// <summary>
     /// Opens its own connection to a separate database file and disposes it before returning. The

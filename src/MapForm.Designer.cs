@@ -351,6 +351,38 @@ public sealed partial class MapForm : Form
 		}
 	}
 
+	/// <summary>
+	/// HandleMouseDown sets IsFullScreen on every press in the window; it holds only while the
+	/// window stays active.
+	/// </summary>
+	private void OnFormDeactivate(object sender, EventArgs e)
+	{
+		IsFullScreen = false;
+	}
+
+	/// <summary>
+	/// The shared connection ConfigureMap opened on Load is closed with the form.
+	/// </summary>
+	private void OnFormClosed(object sender, FormClosedEventArgs e)
+	{
+		CloseDatabase();
+	}
+
+	/// <summary>
+	/// Shows the selected entry's latitude and longitude (columns 2 and 3) in NotesBox, and its
+	/// distance and bearing from home in DetailsBox. While rebinding LayerGrid has no current row.
+	/// </summary>
+	private void OnLayerGridSelectionChanged(object sender, EventArgs e)
+	{
+		if (LayerGrid.CurrentRow != null)
+		{
+			double latitude = double.Parse(LayerGrid.CurrentRow.Cells[2].FormattedValue.ToString());
+			double longitude = double.Parse(LayerGrid.CurrentRow.Cells[3].FormattedValue.ToString());
+			NotesBox.Text = latitude.ToString() + Environment.NewLine + longitude.ToString();
+			DetailsBox.Text = Math.Round(ConvertUnits(HomeLatitude, HomeLongitude, latitude, longitude, ColorScheme), 1).ToString() + Environment.NewLine + Math.Round(GeoMath.InitialBearing(HomeLatitude, HomeLongitude, latitude, longitude)).ToString();
+		}
+	}
+
 	private double ConvertUnits(double lat1, double lon1, double lat2, double lon2, string unit)
 	{
 		double result = default(double);

@@ -384,13 +384,13 @@ public sealed partial class MapForm : System.Windows.Forms.Form
 		// not just this form.
 		for (int i = 0; i < 100; i++)
 		{
-			ChannelData.abl[i] = 0;
-			ChannelData.abm[i] = 0;
-			ChannelData.abn[i] = 0;
-			ChannelData.abo[i] = 0;
-			ChannelData.abp[i] = 0;
-			ChannelData.abq[i] = 0;
-			ChannelData.abr[i] = false;
+			ChannelData.Latitude[i] = 0;
+			ChannelData.Longitude[i] = 0;
+			ChannelData.Altitude[i] = 0;
+			ChannelData.AltitudeDifference[i] = 0;
+			ChannelData.Bearing[i] = 0;
+			ChannelData.Distance[i] = 0;
+			ChannelData.Enabled[i] = false;
 		}
 	}
 

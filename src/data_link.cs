@@ -267,6 +267,9 @@ public sealed class UdpTelemetryReceiver
                     // This key's value is stored as the own aircraft's altitude, from which every
                     // object's altitude difference is taken.
                     AircraftState.Altitude = Convert.ToDouble(sData[1]);
+                    // The same altitude in feet, which UpdateTrafficMarkers compares with the base
+                    // altitude (Pft × 3.28084) before it draws any traffic.
+                    AircraftState.ElapsedTime = AircraftState.Altitude * 3.28084;
                 }
                 else if (String.Compare(sData[0], c_sensor) == 0)
                 {
