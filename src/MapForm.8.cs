@@ -990,7 +990,7 @@ public sealed partial class MapForm : Form
     /// <summary>
     /// Lists the named plan's rows on FilterGrid, cell by cell in the query's column order, and
     /// returns the row count. It reads the plan database with the query SumDecimalValues uses, on
-    /// its own connection as FillList does. That query takes the name pasted in, quotes doubled.
+    /// its own connection as FillList does, with the name as a parameter.
     /// </summary>
     private int FindItemIndex(string name)
     {
@@ -1001,7 +1001,9 @@ public sealed partial class MapForm : Form
             connection.Open();
             this.FilterGrid.Rows.Clear();
             this.FilterGrid.Visible = false;
-            SQLiteCommand command = new(StringLookup.Get(-1427170908) + StringLookup.Get(-1427171052) + (name ?? string.Empty).Replace("'", "''") + StringLookup.Get(-1427171014) + StringLookup.Get(-1427171022), connection);
+            SQLiteCommand command = new(StringLookup.Get(-1427170908) + StringLookup.Get(-1427171052) + "' || @name || '" + StringLookup.Get(-1427171014) + StringLookup.Get(-1427171022), connection);
+            // The given query quotes the name inside its text; here the quotes join it to a parameter.
+            command.Parameters.AddWithValue("@name", name ?? string.Empty);
             try
             {
                 using (SQLiteDataReader reader = command.ExecuteReader())

@@ -6,7 +6,7 @@ public class GeoMathTests
 	public void DistanceIsInKilometres()
 	{
 		// One degree of longitude on the equator, on the 6372.8 km sphere.
-		Assert.Equal(111.2269, GeoMath.HaversineDistance(0, 0, 0, 1), 3);
+		Assert.Equal(111.2263, GeoMath.HaversineDistance(0, 0, 0, 1), 3);
 		Assert.Equal(0, GeoMath.HaversineDistance(28.5, -81.3, 28.5, -81.3), 9);
 	}
 

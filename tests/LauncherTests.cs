@@ -1,0 +1,89 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Sockets;
+using System.Text;
+using System.Windows.Forms;
+using Label = PerpetuumSoft.Instrumentation.Model.Label;
+using Xunit;
+
+/// <summary>
+/// The program as a user starts it: the launcher from the command line, the receiver it starts
+/// and the main display the receiver shows. Runs inside tests/with-nic.sh, where 127.0.0.2 is
+/// the local address.
+/// </summary>
+public class LauncherTests
+{
+	static MapForm Display
+	{
+		get { return (MapForm)Ui.Get(typeof(UdpTelemetryReceiver), "mapForm"); }
+	}
+
+	static void Send(int port, string datagram)
+	{
+		using (var client = new UdpClient())
+		{
+			byte[] bytes = Encoding.ASCII.GetBytes(datagram);
+			client.Send(bytes, bytes.Length, "127.0.0.1", port);
+		}
+	}
+
+	[Fact]
+	public void FourArgumentsStartReceiverAndShowDisplay()
+	{
+		MessageService launcher = Ui.Start("45101", "45102", "239.1.2.3", "127.0.0.2");
+		try
+		{
+			Assert.True(Ui.Run(() => launcher.Visible));
+			Assert.False(Ui.Run(() => ((TextBox)Ui.Get(launcher, "receivePortTextBox")).Enabled));
+			Assert.True(Ui.WaitFor(() => Display.Visible));
+			var receiver = Ui.Get(typeof(UdpTelemetryReceiver), "instance");
+			Assert.True((bool)Ui.Call(receiver, "IsRunning"));
+		}
+		finally
+		{
+			Ui.Run(() => launcher.Close());
+		}
+	}
+
+	[Fact]
+	public void FewerThanFourArgumentsExit()
+	{
+		var start = new ProcessStartInfo("mono", "\"" + typeof(MessageService).Assembly.Location + "\" 45201 45202")
+		{
+			UseShellExecute = false,
+		};
+		using (Process process = Process.Start(start))
+		{
+			Assert.True(process.WaitForExit(30000));
+			Assert.Equal(0, process.ExitCode);
+		}
+	}
+
+	[Fact]
+	public void TelemetryUpdatesDisplay()
+	{
+		MessageService launcher = Ui.Start("45301", "45302", "239.1.2.3", "127.0.0.2");
+		try
+		{
+			MapForm display = Display;
+			Ui.WaitFor(() => display.Visible);
+			// Heading 45, speed 10 and lag speed 20 m/s, own position and altitude; the last field
+			// ends at '|' because the rest of the receive buffer follows it.
+			Send(45301, StringLookup.Get(-1427166991) + ":45|" + StringLookup.Get(-1427166997) + ":10|" + StringLookup.Get(-1427167075) + ":20|"
+				+ StringLookup.Get(-1427167081) + ":28.6|" + StringLookup.Get(-1427167095) + ":-81.4|" + StringLookup.Get(-1427167101) + ":500|");
+			Assert.True(Ui.WaitFor(() => display.CenterX() == 28.6 && display.Margin() == 500));
+			Assert.Equal(-81.4, Ui.Run(() => display.CenterY()));
+			Assert.Equal(28.6, AircraftState.Latitude);
+			Assert.Equal(20 * 1.94384, AircraftState.Speed, 9);
+			Assert.Equal("19", Ui.Run(() => ((Label)Ui.Get(display, "CountLabel")).Text));
+			Assert.Equal("39", Ui.Run(() => ((Label)Ui.Get(display, "NameLabel")).Text));
+			// The heading slider turns towards the course on the refresh timer (negated scale).
+			Assert.True(Ui.WaitFor(() => display.SliderValue() < 0));
+		}
+		finally
+		{
+			Ui.Run(() => launcher.Close());
+		}
+	}
+}
