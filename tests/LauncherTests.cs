@@ -86,4 +86,66 @@ public class LauncherTests
 			Ui.Run(() => launcher.Close());
 		}
 	}
+
+	[Fact]
+	public void TenArgumentsRunNamedInstanceHidden()
+	{
+		// 1 receive port, 2 settings name part, 3 local address, 4 group port, 9 instance name,
+		// 10 group address.
+		MessageService launcher = Ui.Start("45701", "pilot", "127.0.0.2", "45702", "1", "", "", "False", "left", "239.1.2.3");
+		try
+		{
+			Assert.False(Ui.Run(() => launcher.ShowInTaskbar));
+			Assert.Equal(45702, launcher.port);
+			Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "-1427148103pilot-1427163984left-1427163993", launcher.SettingsFilePath);
+			Assert.True((bool)Ui.Call(Ui.Get(typeof(UdpTelemetryReceiver), "instance"), "IsRunning"));
+		}
+		finally
+		{
+			Ui.Run(() => launcher.Close());
+		}
+	}
+
+	[Fact]
+	public void FiveToEightArgumentsWaitForStart()
+	{
+		object before = Ui.Get(typeof(UdpTelemetryReceiver), "instance");
+		MessageService launcher = Ui.Start("45801", "45802", "239.1.2.3", "127.0.0.2", "1");
+		try
+		{
+			Assert.Equal(FormWindowState.Normal, Ui.Run(() => launcher.WindowState));
+			Assert.True(Ui.Run(() => ((TextBox)Ui.Get(launcher, "receivePortTextBox")).Enabled));
+			Assert.True(Ui.Run(() => ((Button)Ui.Get(launcher, "startButton")).Enabled));
+			Assert.Same(before, Ui.Get(typeof(UdpTelemetryReceiver), "instance"));
+		}
+		finally
+		{
+			Ui.Run(() => launcher.Close());
+		}
+	}
+
+	[Fact]
+	public void SettingsSavedOnCloseShowOnNextStart()
+	{
+		MessageService launcher = Ui.Start("45901", "45902", "239.1.2.3", "127.0.0.2");
+		Ui.Run(() =>
+		{
+			((TextBox)Ui.Get(launcher, "multicastPortTextBox")).Text = "45999";
+			launcher.Close();
+		});
+		string file = File.ReadAllText(launcher.SettingsFilePath);
+		Assert.Contains("-1427148284=45999", file);
+
+		// Stored values replace the boxes' argument values once the window loads.
+		MessageService again = Ui.Start("45903", "45904", "239.1.2.3", "127.0.0.2");
+		try
+		{
+			Assert.Equal("45999", Ui.Run(() => ((TextBox)Ui.Get(again, "multicastPortTextBox")).Text));
+			Assert.Equal(45904, again.port);
+		}
+		finally
+		{
+			Ui.Run(() => again.Close());
+		}
+	}
 }

@@ -17,6 +17,19 @@ static class Ui
 
 	static readonly Control host = CreateHost();
 
+	/// <summary>
+	/// The display's database cannot be opened here (its connection string is hidden), so the
+	/// user's settings turn off the map layers read from it, as the settings dialog would.
+	/// </summary>
+	static Ui()
+	{
+		string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + StringLookup.bb(-1427164070);
+		foreach (string key in new[] { "HideWindow", "extSatVar", "EXTComValue", "EXTBFValue", "EXTQualityVar" })
+		{
+			MapForm.WriteProfileString("AngSpd", key, "False", path);
+		}
+	}
+
 	static Control CreateHost()
 	{
 		Control control = null;
@@ -83,6 +96,6 @@ static class Ui
 	{
 		var type = owner as Type ?? owner.GetType();
 		var flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-		return type.GetMethod(name, flags).Invoke(owner is Type ? null : owner, args);
+		return type.GetMethod(name, flags, null, Type.GetTypeArray(args), null).Invoke(owner is Type ? null : owner, args);
 	}
 }
