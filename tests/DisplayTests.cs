@@ -158,4 +158,40 @@ public class DisplayTests : IClassFixture<RunningProgram>
 			});
 		}
 	}
+
+	[Fact]
+	public void TrafficInRangeGetsMarkerOnItsTier()
+	{
+		OpenMapPage();
+		// Own position and altitude (1000 m, above the base altitude) from telemetry; traffic
+		// slots as the receiver stores them.
+		Send(StringLookup.Get(-1427167081) + ":47.5|" + StringLookup.Get(-1427167095) + ":8.5|" + StringLookup.Get(-1427167101) + ":1000");
+		Assert.True(Ui.WaitFor(() => AircraftState.Altitude == 1000));
+		Ui.Run(() =>
+		{
+			ChannelData.Latitude[5] = 47.51;
+			ChannelData.Longitude[5] = 8.5;
+			ChannelData.AltitudeDifference[5] = 20;
+			ChannelData.Distance[5] = 1100;
+			ChannelData.Enabled[5] = true;
+			ChannelData.Latitude[6] = 47.9;
+			ChannelData.Longitude[6] = 8.5;
+			ChannelData.Distance[6] = 44000;
+			ChannelData.Enabled[6] = true;
+		});
+		Click(StringLookup.Get(-1427172999));
+		try
+		{
+			Assert.True(Ui.Run(() => (bool)Ui.Get(display, "IsAnimating")));
+			var closest = (TGIS_LayerVector)Ui.Get(display, "LineLayer");
+			var farthest = (TGIS_LayerVector)Ui.Get(display, "TrackLayer");
+			Assert.True(Ui.WaitFor(() => closest.Items.Count == 1 && ((Label)Ui.Get(display, "AlertLabel")).Visible, 8000));
+			Assert.Equal(0, Ui.Run(() => farthest.Items.Count));
+		}
+		finally
+		{
+			Click(StringLookup.Get(-1427172999));
+			Ui.Run(() => Array.Clear(ChannelData.Latitude, 5, 2));
+		}
+	}
 }
