@@ -194,4 +194,19 @@ public class DisplayTests : IClassFixture<RunningProgram>
 			Ui.Run(() => Array.Clear(ChannelData.Latitude, 5, 2));
 		}
 	}
+
+	[Fact]
+	public void CommandsReachTheGroupThroughTheLaunchersSocket()
+	{
+		using (var member = new UdpClient())
+		{
+			member.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+			member.Client.Bind(new System.Net.IPEndPoint(System.Net.IPAddress.Any, 45602));
+			member.JoinMulticastGroup(System.Net.IPAddress.Parse("239.1.2.3"), System.Net.IPAddress.Parse("127.0.0.2"));
+			member.Client.ReceiveTimeout = 5000;
+			MessageService.SendMulticast("-1427175819" + "42");
+			var from = new System.Net.IPEndPoint(System.Net.IPAddress.Any, 0);
+			Assert.Equal("-142717581942", Encoding.ASCII.GetString(member.Receive(ref from)));
+		}
+	}
 }

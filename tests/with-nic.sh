@@ -8,6 +8,9 @@ set -e
 mount -t sysfs none /sys
 ip link add v0 type veth peer name v1
 ip addr add 127.0.0.2/32 dev v0
+# Lets the namespace take back its own multicast from 127.0.0.2 on v0 (else dropped as martian).
+echo 1 > /proc/sys/net/ipv4/conf/all/route_localnet
+echo 1 > /proc/sys/net/ipv4/conf/v0/route_localnet
 ip link set v0 up
 ip link set v1 up
 for i in $(seq 50); do [ "$(cat /sys/class/net/v0/operstate)" = up ] && break; sleep 0.1; done
