@@ -87,15 +87,12 @@ static class Ui
 	public static object Get(object owner, string name)
 	{
 		var type = owner as Type ?? owner.GetType();
-		var flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-		var field = type.GetField(name, flags);
-		return field != null ? field.GetValue(owner is Type ? null : owner) : type.GetProperty(name, flags).GetValue(owner is Type ? null : owner);
+		return type.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic).GetValue(owner is Type ? null : owner);
 	}
 
 	public static object Call(object owner, string name, params object[] args)
 	{
-		var type = owner as Type ?? owner.GetType();
-		var flags = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-		return type.GetMethod(name, flags, null, Type.GetTypeArray(args), null).Invoke(owner is Type ? null : owner, args);
+		var flags = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		return owner.GetType().GetMethod(name, flags, null, Type.GetTypeArray(args), null).Invoke(owner, args);
 	}
 }

@@ -189,11 +189,6 @@ namespace TatukGIS.NDK
 
 	public class TGIS_PaintShapeEventArgs : EventArgs
 	{
-		public TGIS_PaintShapeEventArgs(TGIS_Shape shape)
-		{
-			Shape = shape;
-		}
-
 		public TGIS_Shape Shape { get; }
 	}
 
