@@ -556,48 +556,49 @@ public sealed partial class MapForm : System.Windows.Forms.Form {
     /// anywhere else drags the window unless IsConnected is set.
     /// </summary>
     private void HandleMouseDown(object sender, System.Windows.Forms.MouseEventArgs e) {
-        // The map viewer stays locked while the press is handled and is unlocked at the end; an
-        // exception in between skips the unlock.
+        // The map viewer stays locked while the press is handled and is unlocked at the end, also
+        // when the command throws.
         MapViewer.Lock();
+        try {
 
-        IsFullScreen = true;
+            IsFullScreen = true;
 
-        // GetElementAt may find no element under the point; element.Name is read right away, so
-        // the click must land on an element.
-        PerpetuumSoft.Instrumentation.Model.Element element = ChartWidget.GetElementAt(e.X, e.Y);
+            // GetElementAt may find no element under the point; a press there counts as background.
+            PerpetuumSoft.Instrumentation.Model.Element element = ChartWidget.GetElementAt(e.X, e.Y);
 
-        // The names listed here are the soft keys; any other element name counts as background.
-        if (
-            string.Compare(element.Name, StringLookup.Get(-1427173039)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172999)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427173023)) != 0 && 
-            string.Compare(element.Name, StringLookup.Get(-1427173111)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427173071)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172647)) != 0 && 
-            string.Compare(element.Name, StringLookup.Get(-1427172671)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172631)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172719)) != 0 && 
-            string.Compare(element.Name, StringLookup.Get(-1427172679)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172702)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172789)) != 0 && 
-            string.Compare(element.Name, StringLookup.Get(-1427172756)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172843)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172802)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172825)) != 0 && 
-            string.Compare(element.Name, StringLookup.Get(-1427172408)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172367)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172454)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172477)) != 0 && 
-            string.Compare(element.Name, StringLookup.Get(-1427172444)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172521)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172541)) != 0 && 
-            string.Compare(element.Name, StringLookup.Get(-1427172497)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172588)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172608)) != 0) {
-            if (e.Button == System.Windows.Forms.MouseButtons.Left) {
-                if (IsConnected) {
-                    System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.No;
-                } else {
-                    System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Hand;
+            // The names listed here are the soft keys; any other element name counts as background.
+            if (element == null || (
+                string.Compare(element.Name, StringLookup.Get(-1427173039)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172999)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427173023)) != 0 && 
+                string.Compare(element.Name, StringLookup.Get(-1427173111)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427173071)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172647)) != 0 && 
+                string.Compare(element.Name, StringLookup.Get(-1427172671)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172631)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172719)) != 0 && 
+                string.Compare(element.Name, StringLookup.Get(-1427172679)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172702)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172789)) != 0 && 
+                string.Compare(element.Name, StringLookup.Get(-1427172756)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172843)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172802)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172825)) != 0 && 
+                string.Compare(element.Name, StringLookup.Get(-1427172408)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172367)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172454)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172477)) != 0 && 
+                string.Compare(element.Name, StringLookup.Get(-1427172444)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172521)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172541)) != 0 && 
+                string.Compare(element.Name, StringLookup.Get(-1427172497)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172588)) != 0 && string.Compare(element.Name, StringLookup.Get(-1427172608)) != 0)) {
+                if (e.Button == System.Windows.Forms.MouseButtons.Left) {
+                    if (IsConnected) {
+                        System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.No;
+                    } else {
+                        System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Hand;
 
-                    // Releasing mouse capture and sending 161 with 2 hands the press to Windows as
-                    // a title-bar press, so the borderless window moves with the mouse.
-                    ReleaseCapture();
+                        // Releasing mouse capture and sending 161 with 2 hands the press to Windows as
+                        // a title-bar press, so the borderless window moves with the mouse.
+                        ReleaseCapture();
 
-                    SendMessage(Handle, 161, 2, 0);
+                        SendMessage(Handle, 161, 2, 0);
+                    }
                 }
+            } else {
+                // The current page name (TooltipText) decides what the key does, so the same key can
+                // act differently on each page.
+                DispatchCommand(TooltipText, element.Name, string.Empty);
+
+                // Flags are saved after every key command so that changes made by the command persist.
+                SaveFlags();
             }
-        } else {
-            // The current page name (TooltipText) decides what the key does, so the same key can
-            // act differently on each page.
-            DispatchCommand(TooltipText, element.Name, string.Empty);
-
-            // Flags are saved after every key command so that changes made by the command persist.
-            SaveFlags();
+        } finally {
+            MapViewer.Unlock();
         }
-
-        MapViewer.Unlock();
     }
 }

@@ -413,9 +413,12 @@ public sealed partial class MapForm: Form
             }
             else if (screen == StringLookup.bb(-1427171502))
             {
-                // The grid must have a current row here. An empty layer list would leave
-                // CurrentRow null.
-                layerRow = LayerGrid.CurrentRow.Index;
+                // An empty layer list leaves CurrentRow null; the row index then stays 0.
+                layerRow = 0;
+                if (LayerGrid.CurrentRow != null)
+                {
+                    layerRow = LayerGrid.CurrentRow.Index;
+                }
                 // The last valid index comes from the bound list's count. With 5 rows it is 4.
                 int lastLayerRow = LayerGrid.BindingContext[LayerGrid.DataSource].Count-1;
                 if (button == StringLookup.bb(-1427172647) || key == StringLookup.bb(-1427166784))
@@ -435,60 +438,66 @@ public sealed partial class MapForm: Form
                 }
                 else if (button == StringLookup.bb(-1427172679) || key == StringLookup.bb(-1427166840))
                 {
-                    ClearAll();
-                    layerLatitude = 0;
-                    layerLongitude = 0;
-                    layerName = string.Empty;
-                    // double.Parse uses the current culture and throws FormatException on a blank
-                    // or non-numeric cell.
-                    layerLatitude = double.Parse(LayerGrid.Rows[layerRow].Cells[2].FormattedValue.ToString());
-                    layerLongitude = double.Parse(LayerGrid.Rows[layerRow].Cells[3].FormattedValue.ToString());
-                    layerName = LayerGrid.Rows[layerRow].Cells[0].FormattedValue.ToString();
-                    // The target latitude and longitude are held in MinLatitude and MaxLatitude,
-                    // and the home position in MinLongitude and MaxLongitude. UpdateResult and
-                    // AddLineShape receive them in this same order.
-                    MinLatitude = layerLatitude;
-                    MaxLatitude = layerLongitude;
-                    SelectedLayerName = layerName;
-                    MinLongitude = HomeLatitude;
-                    MaxLongitude = HomeLongitude;
-                    SelectedFieldName = string.Empty;
-                    UpdateResult(SelectedFieldName,SelectedLayerName,MinLongitude,MaxLongitude,MinLatitude,MaxLatitude,DeltaX);
-                    AddLineShape(MinLongitude,MaxLongitude,MinLatitude,MaxLatitude);
-                    // IsReady marks that a target exists. The clear and dirty actions check it.
-                    IsReady = true;
-                    SetViewState(StringLookup.bb(-1427165176));
-                    return;
+                    // On an empty list there is no row to take, and the key does nothing.
+                    if (LayerGrid.CurrentRow != null)
+                    {
+                        ClearAll();
+                        layerLatitude = 0;
+                        layerLongitude = 0;
+                        layerName = string.Empty;
+                        // double.Parse uses the current culture and throws FormatException on a blank
+                        // or non-numeric cell.
+                        layerLatitude = double.Parse(LayerGrid.Rows[layerRow].Cells[2].FormattedValue.ToString());
+                        layerLongitude = double.Parse(LayerGrid.Rows[layerRow].Cells[3].FormattedValue.ToString());
+                        layerName = LayerGrid.Rows[layerRow].Cells[0].FormattedValue.ToString();
+                        // The target latitude and longitude are held in MinLatitude and MaxLatitude,
+                        // and the home position in MinLongitude and MaxLongitude. UpdateResult and
+                        // AddLineShape receive them in this same order.
+                        MinLatitude = layerLatitude;
+                        MaxLatitude = layerLongitude;
+                        SelectedLayerName = layerName;
+                        MinLongitude = HomeLatitude;
+                        MaxLongitude = HomeLongitude;
+                        SelectedFieldName = string.Empty;
+                        UpdateResult(SelectedFieldName,SelectedLayerName,MinLongitude,MaxLongitude,MinLatitude,MaxLatitude,DeltaX);
+                        AddLineShape(MinLongitude,MaxLongitude,MinLatitude,MaxLatitude);
+                        // IsReady marks that a target exists. The clear and dirty actions check it.
+                        IsReady = true;
+                        SetViewState(StringLookup.bb(-1427165176));
+                        return;
+                    }
                 }
                 else if (button == StringLookup.bb(-1427172702) || key == StringLookup.bb(-1427166785))
                 {
-                    // This needs at least one selected row, because SelectedRows[0] throws when
-                    // none is selected.
-                    firstKey = LayerGrid.SelectedRows[0].Cells[0].Value.ToString();
-                    secondKey = LayerGrid.SelectedRows[0].Cells[1].Value.ToString();
-                    // Switches the sort between the first two columns and shows the matching input
-                    // box. The list is then filtered by the selected row's value in the newly
-                    // sorted column, so the selection stays in view.
-                    if(LayerGrid.SortedColumn == LayerGrid.Columns[1])
+                    if (LayerGrid.CurrentRow != null)
                     {
-                        AltitudeBox.Visible = true;
-                        LongitudeBox.Visible = false;
-                        LayerGrid.Sort(LayerGrid.Columns[0], System.ComponentModel.ListSortDirection.Ascending);
-                        if(firstKey!= string.Empty)
+                        // The grid selects full rows, so its current row is SelectedRows[0].
+                        firstKey = LayerGrid.SelectedRows[0].Cells[0].Value.ToString();
+                        secondKey = LayerGrid.SelectedRows[0].Cells[1].Value.ToString();
+                        // Switches the sort between the first two columns and shows the matching input
+                        // box. The list is then filtered by the selected row's value in the newly
+                        // sorted column, so the selection stays in view.
+                        if(LayerGrid.SortedColumn == LayerGrid.Columns[1])
                         {
-                            FilterByFirstColumn(firstKey);
-                            return;
+                            AltitudeBox.Visible = true;
+                            LongitudeBox.Visible = false;
+                            LayerGrid.Sort(LayerGrid.Columns[0], System.ComponentModel.ListSortDirection.Ascending);
+                            if(firstKey!= string.Empty)
+                            {
+                                FilterByFirstColumn(firstKey);
+                                return;
+                            }
                         }
-                    }
-                    else
-                    {
-                        AltitudeBox.Visible = false;
-                        LongitudeBox.Visible = true;
-                        LayerGrid.Sort(LayerGrid.Columns[1], System.ComponentModel.ListSortDirection.Ascending);
-                        if(secondKey!= string.Empty)
+                        else
                         {
-                            FilterBySecondColumn(secondKey);
-                            return;
+                            AltitudeBox.Visible = false;
+                            LongitudeBox.Visible = true;
+                            LayerGrid.Sort(LayerGrid.Columns[1], System.ComponentModel.ListSortDirection.Ascending);
+                            if(secondKey!= string.Empty)
+                            {
+                                FilterBySecondColumn(secondKey);
+                                return;
+                            }
                         }
                     }
                 }

@@ -525,8 +525,8 @@ public sealed partial class MapForm : Form
                     FilterKey = intNext.ToString();
                     if (TryLoadPoint(SelectionKey, FilterKey))
                     {
-                        // The reached point becomes the new origin, and the distance is recomputed
-                        // from it to the newly loaded point.
+                        // The reached point becomes the new origin, and the distance and bearing are
+                        // recomputed from it to the newly loaded point.
                         MinLongitude = dblY2;
                         MaxLongitude = dblX2;
                         SelectedFieldName = strPoint;
@@ -544,7 +544,7 @@ public sealed partial class MapForm : Form
                             dblSpeedKmh = dblSpeed * 1.852;
                             decTime = Math.Round(Convert.ToDecimal(Convert.ToDouble(decDistance) / dblSpeedKmh) * 60m, 1);
                         }
-                        decBearing = Math.Round(Convert.ToDecimal(GeoMath.InitialBearing(dblY1, dblX1, dblY2, dblX2)));
+                        decBearing = Math.Round(Convert.ToDecimal(GeoMath.InitialBearing(MinLongitude, MaxLongitude, MinLatitude, MaxLatitude)));
                         ShowResultLabels(SelectedFieldName, SelectedLayerName, decDistance, decBearing, decTime);
                         if (IsDirty)
                         {

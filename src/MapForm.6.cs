@@ -709,7 +709,7 @@ public sealed partial class MapForm : Form {
         // The layer is fetched back from the viewer by the name it was just given. This only works
         // while the name lookup here matches the one used for LabelLayer.Name above.
         TGIS_LayerVector layer = (TGIS_LayerVector) MapViewer.Get(StringLookup.Get(-1427175600));
-        SelectedShape = layer.CreateShape(TGIS_ShapeType.Polygon);
+        SelectedShape = layer.CreateShape(TGIS_ShapeType.Point);
         SelectedShape.Params.Marker.SymbolRotate = 0;
         SelectedShape.Params.Marker.Color = Color.Red;
         SelectedShape.Params.Marker.OutlineColor = SelectedShape.Params.Marker.Color;

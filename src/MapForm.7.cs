@@ -949,9 +949,9 @@ public sealed partial class MapForm : Form
 	{
 			// Over the named instrument buttons the cursor becomes a hand and the context menu is
 			// removed, so a right click doesn't open the map menu there. Names are compared
-			// exactly and are case-sensitive.
+			// exactly and are case-sensitive. With no element under the pointer the default applies.
 			Element myElement = ChartWidget.GetElementAt(e.X, e.Y);
-			if (String.Compare(myElement.Name, "One_000_ft_Button") == 0 || String.Compare(myElement.Name, "GotoMap_Button") == 0 || String.Compare(myElement.Name, "Settings_Button") == 0 || String.Compare(myElement.Name, "SoftKey_1") == 0 || String.Compare(myElement.Name, "SoftKey_2") == 0 || String.Compare(myElement.Name, "Meter_1") == 0 || String.Compare(myElement.Name, "Meter_2") == 0 || String.Compare(myElement.Name, "Meter_3") == 0 || String.Compare(myElement.Name, "Meter_4") == 0 || String.Compare(myElement.Name, "Meter_5") == 0 || String.Compare(myElement.Name, "Meter_6") == 0 || String.Compare(myElement.Name, "Meter_7") == 0 || String.Compare(myElement.Name, "Meter_8") == 0 || String.Compare(myElement.Name, "Meter_9") == 0 || String.Compare(myElement.Name, "Meter_10") == 0 || String.Compare(myElement.Name, "Meter_11") == 0 || String.Compare(myElement.Name, "Meter_12") == 0 || String.Compare(myElement.Name, "Meter_13") == 0 || String.Compare(myElement.Name, "Meter_14") == 0 || String.Compare(myElement.Name, "Meter_15") == 0 || String.Compare(myElement.Name, "Meter_16") == 0 || String.Compare(myElement.Name, "Meter_17") == 0 || String.Compare(myElement.Name, "Meter_18") == 0 || String.Compare(myElement.Name, "Meter_19") == 0 || String.Compare(myElement.Name, "Meter_20") == 0 || String.Compare(myElement.Name, "Meter_21") == 0)
+			if (myElement != null && (String.Compare(myElement.Name, "One_000_ft_Button") == 0 || String.Compare(myElement.Name, "GotoMap_Button") == 0 || String.Compare(myElement.Name, "Settings_Button") == 0 || String.Compare(myElement.Name, "SoftKey_1") == 0 || String.Compare(myElement.Name, "SoftKey_2") == 0 || String.Compare(myElement.Name, "Meter_1") == 0 || String.Compare(myElement.Name, "Meter_2") == 0 || String.Compare(myElement.Name, "Meter_3") == 0 || String.Compare(myElement.Name, "Meter_4") == 0 || String.Compare(myElement.Name, "Meter_5") == 0 || String.Compare(myElement.Name, "Meter_6") == 0 || String.Compare(myElement.Name, "Meter_7") == 0 || String.Compare(myElement.Name, "Meter_8") == 0 || String.Compare(myElement.Name, "Meter_9") == 0 || String.Compare(myElement.Name, "Meter_10") == 0 || String.Compare(myElement.Name, "Meter_11") == 0 || String.Compare(myElement.Name, "Meter_12") == 0 || String.Compare(myElement.Name, "Meter_13") == 0 || String.Compare(myElement.Name, "Meter_14") == 0 || String.Compare(myElement.Name, "Meter_15") == 0 || String.Compare(myElement.Name, "Meter_16") == 0 || String.Compare(myElement.Name, "Meter_17") == 0 || String.Compare(myElement.Name, "Meter_18") == 0 || String.Compare(myElement.Name, "Meter_19") == 0 || String.Compare(myElement.Name, "Meter_20") == 0 || String.Compare(myElement.Name, "Meter_21") == 0))
 			{
 					Cursor = Cursors.Hand;
 					ChartWidget.ContextMenuStrip = null;
@@ -1102,7 +1102,8 @@ public sealed partial class MapForm : Form
 															{
 																	// name2 keeps the last LocHndID that was added, so
 																	// the next rows from the same location are skipped
-																	// even when their SeqNo differs.
+																	// even when their SeqNo differs, and the empty shape
+																	// made for such a row is deleted.
 																	if (name != name2)
 																	{
 																			s.AddPart();
@@ -1110,6 +1111,10 @@ public sealed partial class MapForm : Form
 																			s.SetField("NAME", "" + string.Format("{0:F0}", dr["LocHndID"].ToString()) + "");
 																			s.Unlock();
 																			name2 = dr["LocHndID"].ToString();
+																	}
+																	else
+																	{
+																			s.Delete();
 																	}
 															}
 													}

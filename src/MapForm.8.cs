@@ -23,7 +23,7 @@ public sealed partial class MapForm : Form
         string lastId = string.Empty;
         // Each call pulls only records inside a box of 2 degrees either side of the position. For
         // example, latitude 47.5 queries 45.5 to 49.5.
-        SQLiteCommand command = new(StringLookup.Get(-1427176459) + featureType + StringLookup.Get(-1427176576) + StringLookup.Get(-1427177192) + (latitude - 2) + StringLookup.Get(-1427177216) + (latitude + 2) + StringLookup.Get(-1427177176) + (longitude - 2) + StringLookup.Get(-1427176751) + (longitude + 2) + StringLookup.Get(-1427176710), DatabaseConnection);
+        SQLiteCommand command = new(StringLookup.Get(-1427176459) + featureType + StringLookup.Get(-1427176576) + StringLookup.Get(-1427177192) + (latitude - 2).ToString(DataCulture) + StringLookup.Get(-1427177216) + (latitude + 2).ToString(DataCulture) + StringLookup.Get(-1427177176) + (longitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176751) + (longitude + 2).ToString(DataCulture) + StringLookup.Get(-1427176710), DatabaseConnection);
         try
         {
             reader = command.ExecuteReader();
@@ -109,7 +109,7 @@ public sealed partial class MapForm : Form
     {
         SQLiteDataReader reader;
         TGIS_Shape shape;
-        SQLiteCommand command = new(StringLookup.Get(-1427176459) + featureType + StringLookup.Get(-1427176576) + StringLookup.Get(-1427176937) + (latitude - 2) + StringLookup.Get(-1427176898) + (latitude + 2) + StringLookup.Get(-1427176923) + (longitude - 2) + StringLookup.Get(-1427176499) + (longitude + 2) + StringLookup.Get(-1427176710), DatabaseConnection);
+        SQLiteCommand command = new(StringLookup.Get(-1427176459) + featureType + StringLookup.Get(-1427176576) + StringLookup.Get(-1427176937) + (latitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176898) + (latitude + 2).ToString(DataCulture) + StringLookup.Get(-1427176923) + (longitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176499) + (longitude + 2).ToString(DataCulture) + StringLookup.Get(-1427176710), DatabaseConnection);
         try
         {
             reader = command.ExecuteReader();
@@ -167,7 +167,7 @@ public sealed partial class MapForm : Form
     /// </summary>
     private void LoadRailPoints(double latitude, double longitude)
     {
-        SQLiteCommand command = new(StringLookup.Get(-1427176530) + StringLookup.Get(-1427176623) + (latitude - 2) + StringLookup.Get(-1427176898) + (latitude + 2) + StringLookup.Get(-1427176923) + (longitude - 2) + StringLookup.Get(-1427176499) + (longitude + 2) + (PlaceholderText == StringLookup.Get(-1427162056) ? StringLookup.Get(-1427176582) : string.Empty), DatabaseConnection);
+        SQLiteCommand command = new(StringLookup.Get(-1427176530) + StringLookup.Get(-1427176623) + (latitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176898) + (latitude + 2).ToString(DataCulture) + StringLookup.Get(-1427176923) + (longitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176499) + (longitude + 2).ToString(DataCulture) + (PlaceholderText == StringLookup.Get(-1427162056) ? StringLookup.Get(-1427176582) : string.Empty), DatabaseConnection);
         try
         {
             SQLiteDataReader reader = command.ExecuteReader();
@@ -214,7 +214,7 @@ public sealed partial class MapForm : Form
     }
     private void LoadCityPoints(double latitude, double longitude)
     {
-        SQLiteCommand command = new(StringLookup.Get(-1427176530) + StringLookup.Get(-1427176623) + (latitude - 2) + StringLookup.Get(-1427176898) + (latitude + 2) + StringLookup.Get(-1427176923) + (longitude - 2) + StringLookup.Get(-1427176499) + (longitude + 2) + StringLookup.Get(-1427176687), DatabaseConnection);
+        SQLiteCommand command = new(StringLookup.Get(-1427176530) + StringLookup.Get(-1427176623) + (latitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176898) + (latitude + 2).ToString(DataCulture) + StringLookup.Get(-1427176923) + (longitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176499) + (longitude + 2).ToString(DataCulture) + StringLookup.Get(-1427176687), DatabaseConnection);
         try
         {
             SQLiteDataReader reader = command.ExecuteReader();
@@ -261,7 +261,7 @@ public sealed partial class MapForm : Form
     }
     private void LoadCountyPoints(double latitude, double longitude)
     {
-        SQLiteCommand command = new(StringLookup.Get(-1427176530) + StringLookup.Get(-1427176623) + (latitude - 2) + StringLookup.Get(-1427176898) + (latitude + 2) + StringLookup.Get(-1427176923) + (longitude - 2) + StringLookup.Get(-1427176499) + (longitude + 2) + StringLookup.Get(-1427176656), DatabaseConnection);
+        SQLiteCommand command = new(StringLookup.Get(-1427176530) + StringLookup.Get(-1427176623) + (latitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176898) + (latitude + 2).ToString(DataCulture) + StringLookup.Get(-1427176923) + (longitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176499) + (longitude + 2).ToString(DataCulture) + StringLookup.Get(-1427176656), DatabaseConnection);
         try
         {
             SQLiteDataReader reader = command.ExecuteReader();
@@ -310,7 +310,7 @@ public sealed partial class MapForm : Form
     {
         // The extra filter clause depends on EmptyText, the same way the rail query depends on
         // PlaceholderText.
-        SQLiteCommand command = new(StringLookup.Get(-1427174147) + StringLookup.Get(-1427176623) + (latitude - 2) + StringLookup.Get(-1427176898) + (latitude + 2) + StringLookup.Get(-1427176923) + (longitude - 2) + StringLookup.Get(-1427176499) + (longitude + 2) + (EmptyText == StringLookup.Get(-1427162056) ? StringLookup.Get(-1427174176) : string.Empty), DatabaseConnection);
+        SQLiteCommand command = new(StringLookup.Get(-1427174147) + StringLookup.Get(-1427176623) + (latitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176898) + (latitude + 2).ToString(DataCulture) + StringLookup.Get(-1427176923) + (longitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176499) + (longitude + 2).ToString(DataCulture) + (EmptyText == StringLookup.Get(-1427162056) ? StringLookup.Get(-1427174176) : string.Empty), DatabaseConnection);
         try
         {
             SQLiteDataReader reader = command.ExecuteReader();
@@ -357,7 +357,7 @@ public sealed partial class MapForm : Form
     }
     private void LoadRoadPoints(double latitude, double longitude)
     {
-        SQLiteCommand command = new(StringLookup.Get(-1427174147) + StringLookup.Get(-1427176623) + (latitude - 2) + StringLookup.Get(-1427176898) + (latitude + 2) + StringLookup.Get(-1427176923) + (longitude - 2) + StringLookup.Get(-1427176499) + (longitude + 2) + StringLookup.Get(-1427174209), DatabaseConnection);
+        SQLiteCommand command = new(StringLookup.Get(-1427174147) + StringLookup.Get(-1427176623) + (latitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176898) + (latitude + 2).ToString(DataCulture) + StringLookup.Get(-1427176923) + (longitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176499) + (longitude + 2).ToString(DataCulture) + StringLookup.Get(-1427174209), DatabaseConnection);
         try
         {
             SQLiteDataReader reader = command.ExecuteReader();
@@ -406,7 +406,7 @@ public sealed partial class MapForm : Form
     {
         // The contour query has no suffix after the longitude bound, unlike the other point
         // loaders.
-        SQLiteCommand command = new(StringLookup.Get(-1427174306) + StringLookup.Get(-1427176623) + (latitude - 2) + StringLookup.Get(-1427176898) + (latitude + 2) + StringLookup.Get(-1427176923) + (longitude - 2) + StringLookup.Get(-1427176499) + (longitude + 2), DatabaseConnection);
+        SQLiteCommand command = new(StringLookup.Get(-1427174306) + StringLookup.Get(-1427176623) + (latitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176898) + (latitude + 2).ToString(DataCulture) + StringLookup.Get(-1427176923) + (longitude - 2).ToString(DataCulture) + StringLookup.Get(-1427176499) + (longitude + 2).ToString(DataCulture), DatabaseConnection);
         try
         {
             SQLiteDataReader reader = command.ExecuteReader();
@@ -613,12 +613,12 @@ public sealed partial class MapForm : Form
     /// </summary>
     private void AddTrafficMarker(double latitude, double longitude, string label, string level)
     {
-        TGIS_Shape shape;
+        TGIS_Shape shape = null;
         double rotation = MapViewer.RotationAngle;
         try
         {
             // Rotation is set to 0 while the shape is added, then set back to the saved angle
-            // afterwards.
+            // afterwards, also when adding fails.
             if (MapViewer.RotationAngle != 0)
             {
                 MapViewer.RotationAngle = 0;
@@ -644,12 +644,18 @@ public sealed partial class MapForm : Form
             // ToMapPoint takes x first, so longitude comes before latitude here.
             shape.AddPoint(ToMapPoint(longitude, latitude));
             shape.SetField(StringLookup.Get(-1427172883), string.Format(StringLookup.Get(-1427163873), label));
-            shape.Unlock();
-            MapViewer.RotationAngle = rotation;
         }
         catch (Exception ex)
         {
             System.Windows.Forms.MessageBox.Show(ex.Message);
+        }
+        finally
+        {
+            if (shape != null)
+            {
+                shape.Unlock();
+            }
+            MapViewer.RotationAngle = rotation;
         }
     }
     /// <summary>

@@ -360,13 +360,14 @@ public sealed partial class MapForm : Form
 	private void OnMouseWheelZoom(object sender, MouseEventArgs e)
 	{
 		PerpetuumSoft.Instrumentation.Model.Element element = ChartWidget.GetElementAt(e.X, e.Y);
-		if (!IsConnected && string.Compare(element.Name, "OverlayCompass") != 0)
+		if (!IsConnected && string.Compare(element?.Name, "OverlayCompass") != 0)
 		{
-			if (string.Compare(element.Name, "SliderLat") != 0 && string.Compare(element.Name, "SliderLon") != 0)
+			if (string.Compare(element?.Name, "SliderLat") != 0 && string.Compare(element?.Name, "SliderLon") != 0)
 			{
-				if (string.Compare(element.Name, "SpeedTape") != 0)
+				double step = e.Delta / 1000.0 / 4.0;
+				// A step that would take the scale to zero or below is not taken.
+				if (string.Compare(element?.Name, "SpeedTape") != 0 && ScaleDenominator + step > 0)
 				{
-					double step = e.Delta / 1000.0 / 4.0;
 					ScaleDenominator += step;
 					ApplyZoomScale(ScaleDenominator);
 					SaveWindowState();
@@ -428,7 +429,8 @@ public sealed partial class MapForm : Form
 			ApplyZoomScale(ScaleDenominator);
 			SaveWindowState();
 		}
-		else if (e.KeyCode == Keys.Subtract)
+		// As with the wheel, a step that would take the scale to zero or below is not taken.
+		else if (e.KeyCode == Keys.Subtract && ScaleDenominator - 0.03 > 0)
 		{
 			step = -0.03;
 			ScaleDenominator += step;

@@ -345,10 +345,10 @@ public sealed partial class MapForm : System.Windows.Forms.Form
 	public MapForm()
 	{
 		InitializeComponent();
-		// With six or more arguments, slots 2, 5 and 8 are all read, so a launch that passes
-		// positions up to 5 but none at 8 throws IndexOutOfRangeException. Slot 0 is the
-		// executable path, as Environment.GetCommandLineArgs always puts it first.
-		if (CommandLineArgs.Length > 5)
+		// With nine or more entries, slots 2, 5 and 8 are all read; fewer use the default
+		// settings file. Slot 0 is the executable path, as Environment.GetCommandLineArgs always
+		// puts it first.
+		if (CommandLineArgs.Length > 8)
 		{
 			// Slot 9 is optional. Without it the settings file name falls back to the field's
 			// initial value.
@@ -360,11 +360,9 @@ public sealed partial class MapForm : System.Windows.Forms.Form
 			// slot 2 and the settings file name, so two launches with different slot-2 or slot-9
 			// values keep separate settings files.
 			IniFilePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + StringLookup.bb(-1427164001) + CommandLineArgs[2] + StringLookup.bb(-1427163984) + ConfigFileName + StringLookup.bb(-1427163993);
-			// double.Parse here uses the current culture while other parsing uses the invariant
-			// DataCulture. For example, "1.5" fails or is read differently under a locale that
-			// uses a comma as the decimal separator. A non-numeric value throws during
-			// construction.
-			ScaleDenominator = double.Parse(CommandLineArgs[5]);
+			// The scale is read with the invariant DataCulture, so "1.5" means the same under every
+			// locale. A non-numeric value throws during construction.
+			ScaleDenominator = double.Parse(CommandLineArgs[5], DataCulture);
 			// bool.Parse accepts only "True" or "False", ignoring case and surrounding whitespace.
 			// Anything else, such as "1", throws FormatException.
 			AutoStart = bool.Parse(CommandLineArgs[8]);

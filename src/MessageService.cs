@@ -60,7 +60,7 @@ public sealed class MessageService : Form
 	/// <summary>
 	/// The argument count picks the mode. Index 0 is the program path, so five entries mean four
 	/// user arguments. Fewer than five exits at once; exactly five runs from the arguments; more
-	/// than nine runs a named instance hidden from the taskbar; six to nine opens the window for a
+	/// than ten runs a named instance hidden from the taskbar; six to ten opens the window for a
 	/// manual start.
 	/// </summary>
 	public MessageService()
@@ -70,7 +70,7 @@ public sealed class MessageService : Form
 		{
 			Environment.Exit(0);
 		}
-		else if (CommandLineArgs.Length > 9)
+		else if (CommandLineArgs.Length > 10)
 		{
 			// Layout here: 1 receive port, 2 part of the settings file name, 3 local IPv4 address,
 			// 4 group port, 9 instance name, 10 group address.
@@ -233,6 +233,11 @@ public sealed class MessageService : Form
 		// Outgoing multicast leaves through the loopback interface, while the group is joined on
 		// the fixed bind address.
 		int index = NetworkInterface.LoopbackInterfaceIndex;
+		// A press after a failed one first closes the socket that press left open.
+		if (socket != null)
+		{
+			socket.Close();
+		}
 		socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
 		socket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, optionValue: true);
 		socket.Bind(new IPEndPoint(IPAddress.Parse(StringLookup.bb(-1427147814)), 45000));

@@ -230,8 +230,8 @@ public sealed class SettingsForm2 : Form
     }
 
     /// <summary>
-    /// Writes every control to the INI file in one pass. Each call writes straight to disk, so if a
-    /// parse below throws, the keys written before it stay changed.
+    /// Writes every control to the INI file in one pass. Each call writes straight to disk;
+    /// OkButton_Click has checked the numbers parsed below, so no parse stops the pass halfway.
     /// </summary>
     private void SaveSettings()
     {
@@ -292,8 +292,7 @@ public sealed class SettingsForm2 : Form
         // (1000 ft → 304.8 m) and miles × 1.60934 × 1000 (2 mi → 3218.68 m).
         if (imperialRadioButton.Checked)
         {
-            // double.Parse uses the current culture, so text with the other decimal separator, or
-            // empty text, throws FormatException and stops the save at this point.
+            // double.Parse uses the current culture, as the check in OkButton_Click does.
             WriteSetting(StringLookup.bb(-1427161654), StringLookup.bb(-1427161603), (double.Parse(baseAltitudeTextBox.Text) * 0.3048).ToString(StringLookup.bb(-1427161622)), IniPath);
             WriteSetting(StringLookup.bb(-1427161654), StringLookup.bb(-1427161629), (double.Parse(altitudeTextBox1.Text) * 0.3048).ToString(StringLookup.bb(-1427161622)), IniPath);
             WriteSetting(StringLookup.bb(-1427161654), StringLookup.bb(-1427161710), (double.Parse(distanceTextBox1.Text) * 1.60934 * 1000.0).ToString(StringLookup.bb(-1427161622)), IniPath);
@@ -342,9 +341,10 @@ public sealed class SettingsForm2 : Form
         }
 
         WriteSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427161354), profileComboBox.Text, IniPath);
-        // Blanks file slots 0–9 first, so entries beyond the current list count do not survive. A
-        // blank value reads back as null, which ends the load loop.
-        for (int i = 0; i < 10; i++)
+        // Blanks file slots 0–10 first (the list holds up to eleven files), so entries beyond the
+        // current list count do not survive. A blank value reads back as null, which ends the load
+        // loop.
+        for (int i = 0; i < 11; i++)
         {
             WriteSetting(StringLookup.bb(-1427161374), StringLookup.bb(-1427164056) + i, string.Empty, IniPath);
         }
@@ -471,11 +471,6 @@ public sealed class SettingsForm2 : Form
             ApplyLinkColor(lineColorLink1, ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164691), IniPath));
         }
 
-        if (ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164737), IniPath) != null)
-        {
-            sizeUpDown3.Value = int.Parse(ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164737), IniPath));
-        }
-
         if (ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164767), IniPath) != null)
         {
             fontSizeUpDown3.Value = int.Parse(ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164767), IniPath));
@@ -489,13 +484,18 @@ public sealed class SettingsForm2 : Form
         if (ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164814), IniPath) != null)
         {
             // Setting the text of a DropDownList combo selects a matching item and raises
-            // SelectedIndexChanged. The style handlers then overwrite the size or width loaded
-            // just above.
+            // SelectedIndexChanged, whose handler sets the style's preset size or width. So each
+            // style is loaded before its saved size or width, which then wins.
             styleComboBox3.Text = ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164814), IniPath);
         }
         else
         {
             styleComboBox3.Text = StringLookup.bb(-1427161438);
+        }
+
+        if (ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164737), IniPath) != null)
+        {
+            sizeUpDown3.Value = int.Parse(ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164737), IniPath));
         }
 
         if (ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164435), IniPath) != null)
@@ -542,11 +542,6 @@ public sealed class SettingsForm2 : Form
             ApplyLinkColor(lineColorLink7b, ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164506), IniPath));
         }
 
-        if (ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164593), IniPath) != null)
-        {
-            sizeUpDown5.Value = int.Parse(ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164593), IniPath));
-        }
-
         if (ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164551), IniPath) != null)
         {
             fontSizeUpDown5.Value = int.Parse(ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164551), IniPath));
@@ -575,11 +570,6 @@ public sealed class SettingsForm2 : Form
         if (ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164233), IniPath) != null)
         {
             ApplyLinkColor(textColorLink7b, ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164233), IniPath));
-        }
-
-        if (ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164665), IniPath) != null)
-        {
-            sizeUpDown4.Value = int.Parse(ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164665), IniPath));
         }
 
         if (ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164623), IniPath) != null)
@@ -638,6 +628,16 @@ public sealed class SettingsForm2 : Form
         else
         {
             styleComboBox5.Text = StringLookup.bb(-1427161438);
+        }
+
+        if (ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164593), IniPath) != null)
+        {
+            sizeUpDown5.Value = int.Parse(ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164593), IniPath));
+        }
+
+        if (ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164665), IniPath) != null)
+        {
+            sizeUpDown4.Value = int.Parse(ReadSetting(StringLookup.bb(-1427165133), StringLookup.bb(-1427164665), IniPath));
         }
 
         if (ReadSetting(StringLookup.bb(-1427164304), StringLookup.bb(-1427164313), IniPath) != null)
@@ -944,8 +944,24 @@ public sealed class SettingsForm2 : Form
         }
     }
 
+    /// <summary>
+    /// The thresholds that SaveSettings converts are checked first, so a box that holds no number
+    /// keeps the dialog open with that box focused, and nothing is written.
+    /// </summary>
     private void OkButton_Click(object sender, EventArgs e)
     {
+        TextBox[] numberBoxes = imperialRadioButton.Checked
+            ? new[] { baseAltitudeTextBox, altitudeTextBox1, distanceTextBox1, altitudeTextBox2, distanceTextBox2, altitudeTextBox3, distanceTextBox3, altitudeTextBox4, distanceTextBox4, altitudeTextBox5, distanceTextBox5 }
+            : new[] { distanceTextBox1, distanceTextBox2, distanceTextBox3, distanceTextBox4, distanceTextBox5 };
+        foreach (TextBox box in numberBoxes)
+        {
+            if (!double.TryParse(box.Text, out _))
+            {
+                box.Focus();
+                return;
+            }
+        }
+
         SaveSettings();
         Close();
     }

@@ -86,8 +86,9 @@ public sealed class UdpTelemetryReceiver
     //Создаем и стартуем приемник
     public static void Start(int port, string ipadress)
     {
-        // Each call replaces the static instance. A receiver started earlier keeps running, and
-        // Stop no longer reaches it.
+        // Each call replaces the static instance. A receiver started earlier is stopped first, so
+        // Stop always reaches the one that runs.
+        Stop();
         instance = new UdpTelemetryReceiver(IPAddress.Any, port, ipadress);
         instance.BeginListening();
     }
@@ -131,8 +132,8 @@ public sealed class UdpTelemetryReceiver
             if (mExit) return;
             mExit = true;
             // server is assigned only on the listener thread. If a stop comes before the first
-            // socket is created, this line sees null.
-            server.Close();  //Закрыем сокет
+            // socket is created, there is none yet; the thread closes it when it ends.
+            if (server != null) server.Close();  //Закрыем сокет
         }
     }
 
@@ -145,9 +146,9 @@ public sealed class UdpTelemetryReceiver
             while (!done)
                 try
                 {
-                    // If binding fails with a SocketException, the port is incremented and a fresh
-                    // socket is tried. This loop has no upper bound, and the port actually bound
-                    // can differ from the one passed to Start.
+                    // If the port is in use, the failed socket is closed, the port is incremented
+                    // and a fresh socket is tried, so the port actually bound can differ from the
+                    // one passed to Start. Other socket errors last; they end the receiver below.
                     server = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp); //Создаем UDP сокет
                     IPEndPoint iep1 = new IPEndPoint(IPAddress.Any, port); //Создаем точку привязки
                     IPAddress groupAddress = IPAddress.Parse(ipadress); //IP для работы
@@ -160,8 +161,9 @@ public sealed class UdpTelemetryReceiver
                     done = true;
 
                 }
-                catch (SocketException)
+                catch (SocketException ex) when (ex.SocketErrorCode == SocketError.AddressAlreadyInUse)
                 {
+                    server.Close();
                     port = port + 1;
                 }
 
@@ -181,8 +183,8 @@ public sealed class UdpTelemetryReceiver
         finally
         {
             // This always runs, so a fatal error also marks the receiver stopped. StopListening
-            // returns early when a stop was already requested.
-            try { StopListening(); } catch { } //Закрыть сервер
+            // returns early when a stop was already requested, so the socket is closed here too.
+            try { StopListening(); server.Close(); } catch { } //Закрыть сервер
         }
     }
 

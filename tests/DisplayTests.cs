@@ -91,6 +91,19 @@ public class DisplayTests : IClassFixture<RunningProgram>
 	}
 
 	[Fact]
+	public void LayerListKeysWorkWhileTheListIsEmpty()
+	{
+		// Without the database the layer list has no rows, so its grid has no current row. The
+		// keys go to the dispatcher as a press on the layer list page sends them.
+		OpenMapPage();
+		foreach (int key in new[] { -1427172608, -1427172588, -1427172679, -1427172702, -1427172647 })
+		{
+			Ui.Run(() => Ui.Call(display, "DispatchCommand", "-1427171502", StringLookup.Get(key), string.Empty));
+		}
+		Assert.Equal(MapPage, Ui.Run(() => Page));
+	}
+
+	[Fact]
 	public void KeyFieldInTelemetryRunsTheSameCommand()
 	{
 		OpenMapPage();
@@ -156,6 +169,31 @@ public class DisplayTests : IClassFixture<RunningProgram>
 				again.Close();
 				typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(display, new object[] { new KeyEventArgs(Keys.Subtract) });
 			});
+		}
+	}
+
+	[Fact]
+	public void ZoomingOutStopsAboveZero()
+	{
+		string path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + StringLookup.bb(-1427164070);
+		string saved = MapForm.ReadProfileString("DockedPanel", "Heading", path);
+		MapForm form = Ui.Run(() => { var f = new MapForm(); f.Show(); return f; });
+		try
+		{
+			Ui.Run(() =>
+			{
+				for (int i = 0; i < 60; i++)
+				{
+					typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { new KeyEventArgs(Keys.Subtract) });
+				}
+			});
+			double scale = Ui.Run(() => (double)Ui.Get(form, "ScaleDenominator"));
+			Assert.True(scale > 0 && scale <= 0.03 + 1e-9, scale.ToString());
+		}
+		finally
+		{
+			Ui.Run(() => form.Close());
+			MapForm.WriteProfileString("DockedPanel", "Heading", saved, path);
 		}
 	}
 

@@ -1,8 +1,12 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Label = PerpetuumSoft.Instrumentation.Model.Label;
 using Xunit;
@@ -92,13 +96,31 @@ public class LauncherTests
 	{
 		// 1 receive port, 2 settings name part, 3 local address, 4 group port, 9 instance name,
 		// 10 group address.
-		MessageService launcher = Ui.Start("45701", "pilot", "127.0.0.2", "45702", "1", "", "", "False", "left", "239.1.2.3");
+		MessageService launcher = Ui.Start("45701", "pilot", "127.0.0.2", "45702", "1.5", "", "", "False", "left", "239.1.2.3");
 		try
 		{
 			Assert.False(Ui.Run(() => launcher.ShowInTaskbar));
 			Assert.Equal(45702, launcher.port);
 			Assert.Equal(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "-1427148103pilot-1427163984left-1427163993", launcher.SettingsFilePath);
 			Assert.True((bool)Ui.Call(Ui.Get(typeof(UdpTelemetryReceiver), "instance"), "IsRunning"));
+			// The display reads its instrument scale (argument 5) the same way under a locale
+			// whose decimal separator is a comma.
+			Assert.Equal(1.5, Ui.Run(() =>
+			{
+				CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+				Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+				try
+				{
+					using (var display = new MapForm())
+					{
+						return (double)Ui.Get(display, "ScaleDenominator");
+					}
+				}
+				finally
+				{
+					Thread.CurrentThread.CurrentCulture = culture;
+				}
+			}));
 		}
 		finally
 		{
@@ -107,7 +129,7 @@ public class LauncherTests
 	}
 
 	[Fact]
-	public void FiveToEightArgumentsWaitForStart()
+	public void FiveToNineArgumentsWaitForStart()
 	{
 		object before = Ui.Get(typeof(UdpTelemetryReceiver), "instance");
 		MessageService launcher = Ui.Start("45801", "45802", "239.1.2.3", "127.0.0.2", "1");
@@ -117,10 +139,63 @@ public class LauncherTests
 			Assert.True(Ui.Run(() => ((TextBox)Ui.Get(launcher, "receivePortTextBox")).Enabled));
 			Assert.True(Ui.Run(() => ((Button)Ui.Get(launcher, "startButton")).Enabled));
 			Assert.Same(before, Ui.Get(typeof(UdpTelemetryReceiver), "instance"));
+			// The receiver, started by the Start button, builds the display in this mode too.
+			Ui.Run(() => new MapForm().Dispose());
 		}
 		finally
 		{
 			Ui.Run(() => launcher.Close());
+		}
+
+		MessageService nine = Ui.Start("45801", "45802", "239.1.2.3", "127.0.0.2", "1", "", "", "False", "left");
+		try
+		{
+			Assert.True(Ui.Run(() => ((Button)Ui.Get(nine, "startButton")).Enabled));
+			Assert.Same(before, Ui.Get(typeof(UdpTelemetryReceiver), "instance"));
+		}
+		finally
+		{
+			Ui.Run(() => nine.Close());
+		}
+	}
+
+	[Fact]
+	public void ReceiverStoppedRightAfterStartClosesItsSocket()
+	{
+		// As when the launcher closes at once: the stop comes before the listener thread has
+		// opened its socket.
+		Ui.Run(() =>
+		{
+			UdpTelemetryReceiver.Start(46001, "239.1.2.3");
+			UdpTelemetryReceiver.Stop();
+		});
+		Assert.True(((Thread)Ui.Get(Ui.Get(typeof(UdpTelemetryReceiver), "instance"), "thread")).Join(5000));
+		using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+		{
+			socket.Bind(new IPEndPoint(IPAddress.Any, 46001));
+		}
+	}
+
+	[Fact]
+	public void ReceiverWithNoMulticastRouteEndsWithItsError()
+	{
+		// With no route for multicast the group cannot be joined on any port: the error shows in
+		// a message box on the listener thread, and the receiver ends once it is closed.
+		Process.Start("ip", "route del 224.0.0.0/4 dev lo").WaitForExit();
+		try
+		{
+			Ui.Run(() => UdpTelemetryReceiver.Start(46101, "239.1.2.3"));
+			object receiver = Ui.Get(typeof(UdpTelemetryReceiver), "instance");
+			Form box = null;
+			Assert.True(SpinWait.SpinUntil(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name.Contains("MessageBox"))) != null, 5000));
+			Assert.Equal(46101, (int)Ui.Get(receiver, "port"));
+			box.Invoke(new MethodInvoker(box.Close));
+			Assert.True(((Thread)Ui.Get(receiver, "thread")).Join(5000));
+			Assert.False((bool)Ui.Call(receiver, "IsRunning"));
+		}
+		finally
+		{
+			Process.Start("ip", "route add 224.0.0.0/4 dev lo").WaitForExit();
 		}
 	}
 
