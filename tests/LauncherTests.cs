@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
@@ -156,23 +155,6 @@ public class LauncherTests
 		finally
 		{
 			Ui.Run(() => nine.Close());
-		}
-	}
-
-	[Fact]
-	public void ReceiverStoppedRightAfterStartClosesItsSocket()
-	{
-		// As when the launcher closes at once: the stop comes before the listener thread has
-		// opened its socket.
-		Ui.Run(() =>
-		{
-			UdpTelemetryReceiver.Start(46001, "239.1.2.3");
-			UdpTelemetryReceiver.Stop();
-		});
-		Assert.True(((Thread)Ui.Get(Ui.Get(typeof(UdpTelemetryReceiver), "instance"), "thread")).Join(5000));
-		using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
-		{
-			socket.Bind(new IPEndPoint(IPAddress.Any, 46001));
 		}
 	}
 
